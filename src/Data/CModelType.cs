@@ -1,0 +1,112 @@
+namespace CPS.Data
+{
+    public enum RESULT_STATE
+    {
+        SUCCESS,
+        ILLEGAL_DATA,
+        ILLEAGE_MODEL,
+        ILLEAGE_PWD,
+        FAIL,
+        ILLEAGE_FREDBAND,
+        ILLEAGE_HANDSHAKE,
+    }
+    public enum WRIFREQ_DIR
+    {
+        DIR_READ=0,
+        DIR_WRITE=1
+    }
+    public enum STATE
+    {
+        STATE_READ_START = 0,
+        STATE_READ_SP,
+        STATE_READ_CHECKKEY,
+        STATE_READ_RADIO,
+        STATE_READ_SECTION,
+        STATE_READ_ZONE,
+        STATE_READ_SYSTEM,
+        STATE_READ_SCANLIST,
+        STATE_READ_ALERT,
+        STATE_READ_DTMF,
+        STATE_READ_DPMR,
+        STATE_READ_RXGROUP,
+        STATE_READ_DIGEN,
+        STATE_READ_QUICKTEXT,
+        STATE_READ_CHANNELX,
+        STATE_READ_CHANNELM,
+        STATE_READ_LINKERX,
+        STATE_READ_LINKERM,
+
+        STATE_READ_ReadFinish,
+
+        STATE_SEND_R_START,
+        STATE_SEND_R_CHECKKEY,
+        STATE_SEND_R_RADIO,
+        STATE_SEND_R_SECTION,
+        STATE_SEND_R_ZONE,
+        STATE_SEND_R_SYSTEM,
+        STATE_SEND_R_SCANLIST,
+        STATE_SEND_R_ALERT,
+        STATE_SEND_R_DTMF,
+        STATE_SEND_R_DPMR,
+        STATE_SEND_R_RXGROUP,
+        STATE_SEND_R_DIGEN,
+        STATE_SEND_R_QUICKTEXT,
+        STATE_SEND_R_CHANNELX,
+        STATE_SEND_R_CHANNELM,
+        STATE_SEND_R_LINKERX,
+        STATE_SEND_R_LINKERM,
+        STATE_SEND_R_ReadFinish,
+
+        STATE_SEND_W_START,
+        STATE_SEND_W_CHECKKEY,
+        STATE_SEND_W_ELIMINATE,
+        STATE_SEND_W_ZONE,
+        STATE_SEND_W_SYSTEM,
+        STATE_SEND_W_SCANLIST,
+        STATE_SEND_W_ALERT,
+        STATE_SEND_W_DTMF,
+        STATE_SEND_W_DPMR,
+        STATE_SEND_W_RXGROUP,
+        STATE_SEND_W_QUICKTEXT,
+        STATE_SEND_W_DIGEN,
+        STATE_SEND_W_CHANNELX,
+        STATE_SEND_W_CHANNELM,
+        STATE_SEND_W_LINKERX,
+        STATE_SEND_W_LINKERM,
+        STATE_SEND_W_WriteFinish,
+        STATE_SEND_W_RADIO,
+
+        STATE_WRITE_START,
+        STATE_WRITE_CHECKKEY,
+        STATE_WRITE_ELIMINATE,
+        STATE_WRITE_SP,
+        STATE_WRITE_ZONE,
+        STATE_WRITE_SYSTEM,
+        STATE_WRITE_SCANLIST,
+        STATE_WRITE_ALERT,
+        STATE_WRITE_DTMF,
+        STATE_WRITE_DPMR,
+        STATE_WRITE_RXGROUP,
+        STATE_WRITE_DIGEN,
+        STATE_WRITE_QUICKTEXT,
+        STATE_WRITE_CHANNELX,
+        STATE_WRITE_CHANNELM,
+        STATE_WRITE_LINKERX,
+        STATE_WRITE_LINKERM,
+        STATE_WRITE_WriteFinish,
+
+        STATE_WRITE_RADIO,
+
+
+        STATE_PROGRESSBAR,
+        STATE_PROGRESSBAR1,
+        STATE_PROGRESSBAR2
+    }
+    internal enum SUBAUDIO_TYPE
+    {
+        CTCSS = 0,
+        CDCSS
+    }
+
+
+}
