@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using DevComponents.DotNetBar;
 using CPS.Data;
 using CPS;
-using CPS.Language;
 using System.Reflection;
 
 

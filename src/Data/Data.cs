@@ -62,7 +62,7 @@ namespace CPS.Data
             }
         }
     }
-    class WriFreq1
+    class WriFreq
     {
         private MySerialPort sP;//串口
         private System.Timers.Timer timer;
@@ -162,15 +162,15 @@ namespace CPS.Data
         /// caller's data is untouched until the caller copies from it; for writes it is the
         /// caller's object.
         /// </summary>
-        public DataRadioInfo bufForData = null;
-        private DataRadioInfo appData = null;
+        public DataApplication bufForData = null;
+        private DataApplication appData = null;
         public UInt16 eepAddr = 0;
         public UInt16 eepAddr1 = 0x3E8;
         /// <summary>
         /// Port used for every read and write. Timer_Elapsed may close it and reopen it under
         /// another name.
         /// </summary>
-        private MySerialPort sp = null;
+        public MySerialPort sp = null;
         public WRIFREQ_DIR opDir = WRIFREQ_DIR.DIR_READ;
         /// <summary>
         /// Current step of the session. The loop thread and Timer_Elapsed both read and write it
@@ -227,7 +227,7 @@ namespace CPS.Data
         /// object. Otherwise both fields point at the caller's data, which is the source for
         /// writing. The timer starts here in both cases.
         /// </summary>
-        public WriFreq1(MySerialPort sP, DataRadioInfo data, WRIFREQ_DIR dir)
+        public WriFreq(MySerialPort sP, DataApplication data, WRIFREQ_DIR dir, FrequencyRange freqrange)
         {
 
             sp = sP;
@@ -236,7 +236,7 @@ namespace CPS.Data
                
 
                 appData = data;
-                bufForData = new DataRadioInfo();
+                bufForData = new DataApplication();
                 opDir = WRIFREQ_DIR.DIR_READ;
             }
             else
@@ -294,7 +294,7 @@ namespace CPS.Data
         /// closed port or an index past a buffer, is turned into ILLEGAL_DATA instead of
         /// propagating.
         /// </summary>
-        public RESULT_STATE DoIt1()
+        public RESULT_STATE DoIt()
         {
             this.flagTransmitting = true;
             try
@@ -808,7 +808,7 @@ namespace CPS.Data
                                 // RadioData converts appData's text fields into fixed-width ASCII
                                 // arrays padded with 0xFF. A null or over-long field throws, and
                                 // DoIt1 reports that as ILLEGAL_DATA.
-                                RadioData(appData);
+                                RadioData(appData.dataRadioInfo);
                                 this.sp.Write(write_radio.ToArray(), 0, write_radio.Count);
                                 this.state = STATE.STATE_WRITE_SYSTEM;
                                 timesForRetry = 5;
@@ -1150,7 +1150,7 @@ namespace CPS.Data
         private void explainradio(byte[] data)
         {
             // Little-endian: data[7] is the low byte, so 0x34 then 0x12 gives 0x1234.
-            this.bufForData.Reserveword = (UInt16)(data[7] | data[8] << 8);
+            this.bufForData.dataRadioInfo.Reserveword = (UInt16)(data[7] | data[8] << 8);
             int i;
             byte[] buf1 = new byte[16];
             byte[] buf2 = new byte[16];
@@ -1185,10 +1185,10 @@ namespace CPS.Data
 
             // Each field is copied into its own array first, so the decoders read only that
             // field's bytes.
-            this.bufForData.SerialNumber = explainAccii16(buf1);
-            this.bufForData.ModelWord = explainAccii16(buf3);
-            this.bufForData.SoftwareVersion = explainAccii12(buf4);
-            this.bufForData.HardwareVersion = explainAccii12(buf5);
+            this.bufForData.dataRadioInfo.SerialNumber = explainAccii16(buf1);
+            this.bufForData.dataRadioInfo.ModelWord = explainAccii16(buf3);
+            this.bufForData.dataRadioInfo.SoftwareVersion = explainAccii12(buf4);
+            this.bufForData.dataRadioInfo.HardwareVersion = explainAccii12(buf5);
             explainAccii32(buf6);
 
         }
@@ -1272,7 +1272,7 @@ namespace CPS.Data
                 strSys = gd.GetString(chRx1, 0, i);
 
             }
-            bufForData.Embeddedinformation = strSys;
+            bufForData.dataRadioInfo.Embeddedinformation = strSys;
         }
         /// <summary>
         /// Builds a 128-byte block filled with 0xFF and encodes each identity field into a

@@ -579,7 +579,7 @@ namespace CPS.Data
 			xWri.WriteStartElement(nodeOfDtmf[0]);
 			xWri.WriteAttributeString(nodeOfDtmf[1], dat.SpeedSendDtmf.ToString());
 			xWri.WriteAttributeString(nodeOfDtmf[2], dat.DtmfPreloadTime.ToString());
-			xWri.WriteAttributeString(nodeOfDtmf[3], dat.FirstWordTime.ToString());
+			xWri.WriteAttributeString(nodeOfDtmf[3], dat.FirstWordDelayTime.ToString());
 			xWri.WriteAttributeString(nodeOfDtmf[4], dat.CallGroupWord.ToString());
 			xWri.WriteAttributeString(nodeOfDtmf[5], dat.Sapcing_code.ToString());
 			xWri.WriteAttributeString(nodeOfDtmf[6], dat.AutoResetTime.ToString());

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CPS.Data;
+
+namespace CPS
+{
+    // SKELETON: to be replaced
+    public partial class FormAbout : Form
+    {
+        public FormAbout()
+        {
+            
+        }
+    }
+}

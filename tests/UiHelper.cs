@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CPS;
+
+namespace CPS.Tests
+{
+    /// <summary>
+    /// Runs test code on one STA thread and answers every MessageBox the program shows, keeping
+    /// its text, so handlers that report through message boxes can be driven from tests.
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>Texts of the message boxes answered so far.</summary>
+        public static readonly List<string> Messages = new List<string>();
+        /// <summary>The button pressed on each message box (Yes for Yes/No boxes).</summary>
+        public static DialogResult Answer = DialogResult.Yes;
+        static readonly object gate = new object();
+
+        public static void Run(Action body)
+        {
+            lock (gate)
+            {
+                Exception error = null;
+                var t = new Thread(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) => CloseMessageBoxes();
+                    timer.Start();
+                    try { body(); }
+                    catch (Exception ex) { error = ex; }
+                    finally { timer.Stop(); }
+                });
+                t.SetApartmentState(ApartmentState.STA);
+                t.Start();
+                if (!t.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI test hung");
+                if (error != null) throw new Exception("UI test failed", error);
+            }
+        }
+
+        static void CloseMessageBoxes()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name != "MessageBoxForm") continue;
+                var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Messages.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                var result = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                MessageBoxButtons buttons = result != null ? (MessageBoxButtons)result.GetValue(f) : MessageBoxButtons.OK;
+                f.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK : Answer;
+                f.Close();
+            }
+        }
+
+        /// <summary>Reads a private or public field of an object by name.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            var f = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return (T)f.GetValue(o);
+        }
+
+        /// <summary>Calls a private or public method of an object by name.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            var m = o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return m.Invoke(o, args);
+        }
+
+        /// <summary>Builds the main window the way Program does.</summary>
+        public static FormMain StartMain()
+        {
+            var main = new FormMain();
+            main.FormMain_Load(main, EventArgs.Empty);
+            return main;
+        }
+    }
+}
