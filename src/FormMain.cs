@@ -3448,7 +3448,10 @@ namespace CPS
                             }
                         }
                     }
-                    dataApplication.listZone[number].Zone_name = NewNodetext;
+                    if (dataApplication.listZone[number].Zone_name == "")
+                    {
+                        dataApplication.listZone[number].Zone_name = NewNodetext;
+                    }
                     TreeNode tmp3 = new TreeNode();
                     tmp3.Name = NewNodename;
                     tmp3.Text = dataApplication.listZone[number].Zone_name;
@@ -3549,7 +3552,7 @@ namespace CPS
                             }
                             else
                             {
-                                NewNodetext = "Scan" + STnumber;
+                                NewNodetext = "Scan " + STnumber;
                                 flag = false;
                                 exist = false;
                             }

@@ -1,9 +1,11 @@
+using System;
+
 namespace CPS.Data
 {
     /// <summary>
     /// 信道
     /// </summary>
-    public class DataChannelInfo
+    public class DataChannelInfo : IComparable
     {
         private string channelID = "";
         private string rxFreq = "400.125000";
@@ -126,5 +128,18 @@ namespace CPS.Data
         /// 信道索引
         /// </summary>
         public int Channel_Index { get { return channel_Index; } set { channel_Index = value; } }
+    
+        /// <summary>
+        /// 按信道索引比较两个对象的先后
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            DataChannelInfo c = obj as DataChannelInfo;
+            if (c == null)
+            {
+                throw new ArgumentException("obj");
+            }
+            return this.channel_Index.CompareTo(c.channel_Index);
+        }
     }
 }

@@ -896,9 +896,9 @@ namespace CPS.Data
 							}
 							xmlData.listScan[nowScanList].Scan_mode =  int.Parse(xRead.GetAttribute(1));
 							xmlData.listScan[nowScanList].Prior_Channel = int.Parse(xRead.GetAttribute(2));
-							xmlData.listScan[nowScanList].Stop = int.Parse(xRead.GetAttribute(3));
-							xmlData.listScan[nowScanList].Flyback = int.Parse(xRead.GetAttribute(4));
-							xmlData.listScan[nowScanList].Recovery = int.Parse(xRead.GetAttribute(5));
+							xmlData.listScan[nowScanList].Stop = double.Parse(xRead.GetAttribute(3));
+							xmlData.listScan[nowScanList].Flyback = double.Parse(xRead.GetAttribute(4));
+							xmlData.listScan[nowScanList].Recovery = double.Parse(xRead.GetAttribute(5));
 							for (int i = 6; i < xRead.AttributeCount; i++)
 							{
 								xmlData.listScan[nowScanList].ChannelInScan.Add(new DataChannelInfo());
