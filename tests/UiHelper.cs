@@ -18,6 +18,8 @@ namespace CPS.Tests
         public static readonly List<string> Messages = new List<string>();
         /// <summary>The button pressed on each message box (Yes for Yes/No boxes).</summary>
         public static DialogResult Answer = DialogResult.Yes;
+        /// <summary>The file name typed into the next Open/Save file dialog (null cancels it).</summary>
+        public static string FileAnswer = null;
         static readonly object gate = new object();
 
         public static void Run(Action body)
@@ -45,6 +47,11 @@ namespace CPS.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (f.GetType().Name == "DialogForm" && f.Visible)
+                {
+                    AnswerFileDialog(f);
+                    continue;
+                }
                 if (f.GetType().Name != "MessageBoxForm") continue;
                 var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(field != null ? (string)field.GetValue(f) : f.Text);
@@ -55,17 +62,37 @@ namespace CPS.Tests
             }
         }
 
+        static void AnswerFileDialog(Form f)
+        {
+            var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f) as FileDialog;
+            if (dialog == null) return;
+            if (FileAnswer == null)
+            {
+                Call(dialog, "OnClickCancelButton", null, EventArgs.Empty);
+                return;
+            }
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = FileAnswer;
+            FileAnswer = null;
+            Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+        }
+
         /// <summary>Reads a private or public field of an object by name.</summary>
         public static T Field<T>(object o, string name)
         {
-            var f = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            var t = o.GetType();
+            var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            while (f == null && (t = t.BaseType) != null)
+                f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
             return (T)f.GetValue(o);
         }
 
         /// <summary>Calls a private or public method of an object by name.</summary>
         public static object Call(object o, string name, params object[] args)
         {
-            var m = o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            var t = o.GetType();
+            var m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            while (m == null && (t = t.BaseType) != null)
+                m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
             return m.Invoke(o, args);
         }
 
