@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using CPS;
+using CPS.Data;
+using Xunit;
+
+namespace CPS.Tests
+{
+    /// <summary>Codeplug files (new, open, save), zones, scan lists and the channel CSV.</summary>
+    public class FileTests
+    {
+        static string Temp(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "cps-" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        static void Click(FormMain main, string handler)
+        {
+            Ui.Call(main, handler, null, EventArgs.Empty);
+        }
+
+        static void OpenNode(FormMain main, TreeNode node)
+        {
+            TreeView tree = Ui.Field<TreeView>(main, "treeView1");
+            tree.SelectedNode = node;
+            Ui.Call(main, "treeView1_NodeMouseDoubleClick", null, null);
+        }
+
+        [Fact]
+        public void SaveNewOpenGivesBackTheCodeplug()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                DataApplication d = FormMain.dataApplication;
+                d.listChannel[0].RxFreq = "410.500000";
+                d.listChannel.Add(new DataChannelInfo { ChannelID = "B", Channeltype = 1, RxFreq = "420.000000", Channel_Index = 1 });
+                d.listChannel.Add(new DataChannelInfo { ChannelID = "C", Channel_Index = 2, Scanlist = d.listScan[0] });
+                d.listZone[0].Zone_name = "Zone A";
+                d.listZone[0].ChannelInZone.Add(d.listChannel[2]);
+                d.listScan[0].Stop = 0.5;
+                d.listScan[0].ChannelInScan.Add(d.listChannel[1]);
+                string path = Temp(".xml");
+                Ui.FileAnswer = path;
+                Click(main, "mS_File_SaveAs_Click");
+                Ui.Answer = DialogResult.Yes;
+                Click(main, "mS_File_New_Click");
+                Assert.Single(FormMain.dataApplication.listChannel);
+                Ui.FileAnswer = path;
+                Click(main, "mS_File_Open_Click");
+                d = FormMain.dataApplication;
+                Assert.Equal(3, d.listChannel.Count);
+                Assert.Equal("410.500000", d.listChannel[0].RxFreq);
+                Assert.Equal(1, d.listChannel[1].Channeltype);
+                Assert.Equal("Zone A", d.listZone[0].Zone_name);
+                Assert.Same(d.listChannel[2], d.listZone[0].ChannelInZone[0]);
+                Assert.Same(d.listScan[0], d.listChannel[2].Scanlist);
+                Assert.Equal(0.5, d.listScan[0].Stop);
+                Assert.Same(d.listChannel[1], d.listScan[0].ChannelInScan[0]);
+                TreeView tree = Ui.Field<TreeView>(main, "treeView1");
+                Assert.Equal("Zone A", tree.Nodes[0].Nodes[2].Nodes[0].Text);
+                Assert.Equal(3, tree.Nodes[0].Nodes[1].Nodes.Count);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNotACodeplugFails()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                string path = Temp(".xml");
+                File.WriteAllText(path, "<other/>");
+                Ui.Messages.Clear();
+                Ui.FileAnswer = path;
+                Click(main, "mS_File_Open_Click");
+                Assert.Contains("读取文件失败！", Ui.Messages);
+                Assert.False(new FileTools().read(Temp(".xml"), new DataApplication()));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ZonesAddDeleteAndMove()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                TreeView tree = Ui.Field<TreeView>(main, "treeView1");
+                TreeNode zones = tree.Nodes[0].Nodes[2];
+                OpenNode(main, zones.Nodes[0]);
+                Click(main, "btn_add_Click");
+                Assert.Equal(2, FormMain.dataApplication.listZone.Count);
+                Assert.Equal("区域2", zones.Nodes[1].Text);
+                Assert.Equal(2, main.frmsys.cbb_startzone.Items.Count);
+                Click(main, "btn_backest_Click");
+                Assert.Same(FormMain.dataApplication.listZone[0], main.frmzone.dataZone);
+                Click(main, "btn_next_Click");
+                Assert.Same(FormMain.dataApplication.listZone[1], main.frmzone.dataZone);
+                Click(main, "btn_delet_Click");
+                Assert.Single(FormMain.dataApplication.listZone);
+                Assert.Single(zones.Nodes);
+                Assert.Single(main.frmsys.cbb_startzone.Items);
+                Ui.Messages.Clear();
+                Click(main, "btn_delet_Click");
+                Assert.Contains("已达最少数量", Ui.Messages);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void DeletingAScanListSendsItsChannelsToNone()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                TreeView tree = Ui.Field<TreeView>(main, "treeView1");
+                TreeNode scans = tree.Nodes[0].Nodes[5];
+                OpenNode(main, scans.Nodes[0]);
+                Click(main, "btn_add_Click");
+                Assert.Equal(2, FormMain.dataApplication.listScan.Count);
+                FormMain.dataApplication.listChannel[0].Scanlist = FormMain.dataApplication.listScan[1];
+                Click(main, "btn_nextest_Click");
+                Click(main, "btn_delet_Click");
+                Assert.Single(FormMain.dataApplication.listScan);
+                Assert.Same(DataApplication.scanListNone, FormMain.dataApplication.listChannel[0].Scanlist);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ChannelCsvExportImportRestoresTheChannels()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                DataApplication d = FormMain.dataApplication;
+                d.listChannel[0].TxFreq = "433.125000";
+                d.listChannel[0].RxCtsDcs = "67.0";
+                d.listChannel.Add(new DataChannelInfo { ChannelID = "Two", Channeltype = 1, Rxcolor = 3, TxContacter = d.listContacter[0] });
+                string path = Temp(".csv");
+                Ui.FileAnswer = path;
+                Click(main, "ms_Export_Channel_Click");
+                d.listChannel.RemoveAt(1);
+                d.listChannel[0].TxFreq = "400.000000";
+                Ui.FileAnswer = path;
+                Click(main, "ms_Import_Channel_Click");
+                d = FormMain.dataApplication;
+                Assert.Equal(2, d.listChannel.Count);
+                Assert.Equal("433.125000", d.listChannel[0].TxFreq);
+                Assert.Equal("67.0", d.listChannel[0].RxCtsDcs);
+                Assert.Equal("Two", d.listChannel[1].ChannelID);
+                Assert.Equal(3, d.listChannel[1].Rxcolor);
+                Assert.Same(d.listContacter[0], d.listChannel[1].TxContacter);
+                File.WriteAllText(path, "header\nname,notanumber\n");
+                Assert.False(new FileCSVTool().Channel_ReadCsv(path, d));
+                Assert.Equal(2, d.listChannel.Count);
+                main.Dispose();
+            });
+        }
+    }
+}
