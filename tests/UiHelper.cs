@@ -100,7 +100,7 @@ namespace CPS.Tests
         public static FormMain StartMain()
         {
             var main = new FormMain();
-            main.FormMain_Load(main, EventArgs.Empty);
+            main.Show();
             return main;
         }
     }
