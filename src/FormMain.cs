@@ -82,6 +82,7 @@ namespace CPS
         public FormConnect frmlinker = null;
         public FormCallGroup frmcallgroup = null;
         public FormQuickText frmquicktext = null;
+        public FormDigitalEncryption frmencry = null;
         public FormScanlist frmscanlist = null;
         public FormZone frmzone = null;
         public int lange = 0;
@@ -1804,6 +1805,16 @@ namespace CPS
                        
                     }
                  
+                }
+                else if (treeView1.SelectedNode.Name == "数字加密")
+                {
+                    if (exist)
+                        tabControl1.SelectedIndex = pageindex;
+                    else
+                    {
+                        frmencry.Init_Dgv(dataApplication);
+                        tabControl1.SelectedTab = Addform(frmencry);
+                    }
                 }
 
                 else if (treeView1.SelectedNode.Name.Contains("信道"))
@@ -3786,6 +3797,7 @@ namespace CPS
             treeView1.Nodes[0].Nodes[4].Nodes.Add(tn162);
             treeView1.Nodes[0].Nodes[4].Nodes.Add(tn163);
             treeView1.Nodes[0].Nodes[4].Nodes.Add(tn164);
+            treeView1.Nodes[0].Nodes[4].Nodes.Add("数字加密", ln == "English" ? "Digital Encryption" : "数字加密");
             treeView1.Nodes[0].Nodes[6].Nodes.Add(tn151);
             treeView1.Nodes[0].Nodes[6].Nodes.Add(tn152);
         }
@@ -3806,6 +3818,7 @@ namespace CPS
                 frmanaalert.Dispose();
                 frmdpmp.Dispose();
                 frmquicktext.Dispose();
+                frmencry.Dispose();
             }
             frmlinker = new FormConnect(dataApplication.listContacter);
             frmlinker.Name = "数字联系人";
@@ -3845,6 +3858,8 @@ namespace CPS
             frmdpmp.Name = "DPMR设置";
             frmquicktext = new FormQuickText(dataApplication);
             frmquicktext.Name = "快捷文本";
+            frmencry = new FormDigitalEncryption(dataApplication);
+            frmencry.Name = "数字加密";
         }
         private void label_Date_Click(object sender, EventArgs e)
         {
