@@ -2908,6 +2908,8 @@ namespace CPS
                 }
                 frmdigitalalert.cbb_JumpChannel.Items.RemoveAt(j + 1);
             }
+            foreach (DataZone z in dataApplication.listZone) z.ChannelInZone.Remove(dataApplication.listChannel[i]);
+            foreach (DataScanlist s in dataApplication.listScan) s.ChannelInScan.Remove(dataApplication.listChannel[i]);
             dataApplication.listChannel.RemoveAt(i);
             for (int k = i; k < dataApplication.listChannel.Count; k++)
             {

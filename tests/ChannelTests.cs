@@ -100,8 +100,10 @@ namespace CPS.Tests
                 Assert.Same(FormMain.dataApplication.listChannel[0], FormChannel.channelInforData);
                 Click(main, "btn_next_Click");
                 Assert.Same(FormMain.dataApplication.listChannel[1], FormChannel.channelInforData);
+                FormMain.dataApplication.listZone[0].ChannelInZone.Add(FormChannel.channelInforData);
                 Click(main, "btn_delet_Click");
                 Assert.Single(FormMain.dataApplication.listChannel);
+                Assert.Empty(FormMain.dataApplication.listZone[0].ChannelInZone);
                 Assert.Equal(2, main.frmanaalert.cbb_JumpChannel.Items.Count);
                 Ui.Messages.Clear();
                 Click(main, "btn_delet_Click");
