@@ -1330,6 +1330,10 @@ namespace CPS
             {
                 resources.ApplyResources(item, item.Name);
             }
+            foreach (Control item in splitContainer2.Panel2.Controls)
+            {
+                item.Text = resources.GetString(item.Name + ".Text");
+            }
             #endregion
             #region ToolBar
             foreach (var item in toolStrip.Items)
