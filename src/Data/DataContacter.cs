@@ -75,7 +75,7 @@ namespace CPS.Data
             set { linker_ID = value; }
         }
         /// <summary>
-        /// 呼叫类型：0全呼，1组呼，2个呼
+        /// 呼叫类型：0个呼，1组呼，2全呼
         /// </summary>
         public int Call_type
         {
