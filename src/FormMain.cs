@@ -1331,6 +1331,10 @@ namespace CPS
             {
                 resources.ApplyResources(item, item.Name);
             }
+            foreach (Control item in splitContainer2.Panel2.Controls)
+            {
+                item.Text = resources.GetString(item.Name + ".Text");
+            }
             #endregion
             #region ToolBar
             foreach (var item in toolStrip.Items)
@@ -2919,6 +2923,8 @@ namespace CPS
                 }
                 frmdigitalalert.cbb_JumpChannel.Items.RemoveAt(j + 1);
             }
+            foreach (DataZone z in dataApplication.listZone) z.ChannelInZone.Remove(dataApplication.listChannel[i]);
+            foreach (DataScanlist s in dataApplication.listScan) s.ChannelInScan.Remove(dataApplication.listChannel[i]);
             dataApplication.listChannel.RemoveAt(i);
             for (int k = i; k < dataApplication.listChannel.Count; k++)
             {
