@@ -12,6 +12,7 @@ namespace CPS
         private DataApplication appdata = null;
         private Promptlist promp = new Promptlist();
         private bool en = false;
+        private bool loading = false;
 
         public FormQuickText(DataApplication data)
         {
@@ -30,11 +31,13 @@ namespace CPS
         public void Init_Dgv(DataApplication data)
         {
             appdata = data;
+            loading = true;
             dgv_quicktext.Rows.Clear();
             for (int i = 0; i < appdata.dataQuickTXT.Count; i++)
             {
                 dgv_quicktext.Rows.Add(i + 1, appdata.dataQuickTXT[i].QuickTxt);
             }
+            loading = false;
         }
         private void btn_add_Click(object sender, EventArgs e)
         {
@@ -61,7 +64,7 @@ namespace CPS
         }
         private void dgv_quicktext_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == col_Text.Index && e.RowIndex < appdata.dataQuickTXT.Count)
+            if (!loading && e.ColumnIndex == col_Text.Index && e.RowIndex < appdata.dataQuickTXT.Count)
             {
                 appdata.dataQuickTXT[e.RowIndex].QuickTxt = Convert.ToString(dgv_quicktext.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             }

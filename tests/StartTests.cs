@@ -17,7 +17,7 @@ namespace CPS.Tests
                 Assert.Equal(7, root.Nodes.Count);
                 Assert.Equal("Channel", root.Nodes[1].Name);
                 Assert.Single(root.Nodes[1].Nodes);
-                Assert.Equal(4, root.Nodes[4].Nodes.Count);
+                Assert.Equal(5, root.Nodes[4].Nodes.Count);
                 Assert.Single(FormMain.dataApplication.listChannel);
                 main.Dispose();
             });
