@@ -426,7 +426,8 @@ namespace CPS
         
         private void tb_callGroupname_Leave(object sender, EventArgs e)
         {
-            FormMain.frm.changetext(tb_callGroupname.Text);
+            if (tb_callGroupname.Text != Parent.Text && !FormMain.frm.changetext(tb_callGroupname.Text))
+                tb_callGroupname.Text = Parent.Text;
         }
 
         private void tb_callGroupname_KeyPress(object sender, KeyPressEventArgs e)

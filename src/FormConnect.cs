@@ -41,6 +41,8 @@ namespace CPS
         private static string[] normal_linkerid = new string[10000];
 
         public string buf_name = "";
+        /// <summary>重建表格时结束编辑所引发的CellEndEdit不写回数据</summary>
+        private bool reloading = false;
 
         public FormConnect(List<DataContacter> data)
         {
@@ -222,9 +224,9 @@ namespace CPS
             if (this.dgv_linker.Rows.Count>1)
             {
                 int count = this.dgv_linker.CurrentRow.Index;
-               
+                this.dgv_linker.CurrentCell = null;
 
-                this.dgv_linker.Rows.RemoveAt(this.dgv_linker.CurrentRow.Index);
+                this.dgv_linker.Rows.RemoveAt(count);
                 if (count > 0)
                 {
                     this.dgv_linker.CurrentCell=this.dgv_linker.Rows[count-1].Cells[0];
@@ -248,6 +250,7 @@ namespace CPS
                             d.TxContacter = DataApplication.contacterNone;
                         }
                     }
+                    dropRemoved();
 
                     if (FormChannel.channelInforData.TxContacter.Contact_Index < datalinker.Count)
                     {
@@ -290,7 +293,7 @@ namespace CPS
                 bufname_linkerid = removeAll(bufname_linkerid, FormMain.linkerid);
 
                 int count = this.dgv_linker.CurrentRow.Index;
-
+                this.dgv_linker.CurrentCell = null;
                 this.dgv_linker.Rows.Insert(count, dgvRow);
 
                 this.dgv_linker.CurrentCell = this.dgv_linker.Rows[count].Cells[0];
@@ -323,7 +326,7 @@ namespace CPS
 
         private void dgv_linker_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv_linker.CurrentCell != null)
+            if (this.dgv_linker.CurrentCell != null && !reloading)
             {
                 int indexrow = this.dgv_linker.CurrentCell.RowIndex;//行数
                 int indexlisk = this.dgv_linker.CurrentCell.ColumnIndex;//列数
@@ -465,6 +468,7 @@ namespace CPS
                                 }
                               
                                 FormMain.linkertype[indexrow] = this.datalinker[indexrow].Call_type;
+                                FormMain.linkerid[indexrow] = this.datalinker[indexrow].Linker_ID;
 
                                 break;
                             #endregion
@@ -568,6 +572,65 @@ namespace CPS
             }
         }
 
+        /// <summary>
+        /// 联系人列表整体改变（导入）后：重建表格、联系人名称/ID/类型列表和信道页的发射联系人列表，
+        /// 并使信道、组呼接收列表、一键呼叫不再指向已不存在的联系人
+        /// </summary>
+        public void Reload()
+        {
+            reloading = true;
+            this.dgv_linker.CurrentCell = null;
+            this.dgv_linker.Rows.Clear();
+            this.dgv_linker.Rows.Add(datalinker.Count);//绑定数据
+            LoadData();
+            reloading = false;
+        
+            FormMain.name.Clear();
+            FormMain.linkerid.Clear();
+            FormMain.linkertype.Clear();
+     
+            FormMain main = FormMain.frm;
+
+            main.frmchannel.cbb_TxLinker.Items.Clear();
+            if (this.language == "Simplified Chinese")
+            {
+                main.frmchannel.cbb_TxLinker.Items.Add("无");
+            }
+            else if (this.language == "English")
+            {
+                main.frmchannel.cbb_TxLinker.Items.Add("Off");
+            }
+            for (int i = 0; i < this.datalinker.Count; i++)
+            {
+                this.datalinker[i].Contact_Index = i;
+                FormMain.name.Add(datalinker[i].Linker_name);
+                main.frmchannel.cbb_TxLinker.Items.Add(this.datalinker[i].Linker_name);
+
+                FormMain.linkerid.Add(this.datalinker[i].Linker_ID);
+                FormMain.linkertype.Add((int)this.datalinker[i].Call_type);
+            }
+            dropRemoved();
+        }
+
+        /// <summary>
+        /// 信道的发射联系人和一键呼叫中已删除的联系人改为“无”，组呼接收列表中移除
+        /// </summary>
+        private void dropRemoved()
+        {
+            foreach (DataChannelInfo d in FormMain.dataApplication.listChannel)
+            {
+                if (!datalinker.Contains(d.TxContacter))
+                    d.TxContacter = DataApplication.contacterNone;
+            }
+            foreach (DataCallGroup g in FormMain.dataApplication.listCallGroup)
+                g.contactInCG.RemoveAll(c => !datalinker.Contains(c));
+            foreach (Data1keycall k in FormMain.dataApplication.data1keycall)
+            {
+                if (!datalinker.Contains(k.Calllist))
+                    k.Calllist = DataApplication.contacterNone;
+            }
+        }
+
         public void btn_import_Click(object sender, EventArgs e)
         {
             OpenFileDialog fileDialog = new OpenFileDialog();
@@ -597,34 +660,7 @@ namespace CPS
                     {
                         MessageBox.Show("Success!");
                     }
-                    this.dgv_linker.Rows.Clear();
-                    this.dgv_linker.Rows.Add(datalinker.Count);//绑定数据
-                    LoadData();
-                
-                    FormMain.name.Clear();
-                    FormMain.linkerid.Clear();
-                    FormMain.linkertype.Clear();
-             
-                    FormMain main = (FormMain)this.ParentForm;
-
-                    main.frmchannel.cbb_TxLinker.Items.Clear();
-                    if (this.language == "Simplified Chinese")
-                    {
-                        main.frmchannel.cbb_TxLinker.Items.Add("无");
-                    }
-                    else if (this.language == "English")
-                    {
-                        main.frmchannel.cbb_TxLinker.Items.Add("Off");
-                    }
-                    for (int i = 0; i < this.datalinker.Count; i++)
-                    {
-                        this.datalinker[i].Contact_Index = i;
-                        FormMain.name.Add(datalinker[i].Linker_name);
-                        main.frmchannel.cbb_TxLinker.Items.Add(this.datalinker[i].Linker_name);
-
-                        FormMain.linkerid.Add(this.datalinker[i].Linker_ID);
-                        FormMain.linkertype.Add((int)this.datalinker[i].Call_type);
-                    }
+                    Reload();
                     #endregion 
                 }
                 else

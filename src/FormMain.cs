@@ -941,7 +941,7 @@ namespace CPS
                         MessageBox.Show("Success!");
                     }
 
-                    FormConnect t = new FormConnect(dataApplication.listContacter);
+                    frmlinker.Reload();
                 }
                 else//打开文件失败，显示打开失败
                 {
@@ -3909,9 +3909,9 @@ namespace CPS
                             if (tmp3.Name == tabControl1.SelectedTab.Name)
                             {
                                 i = 0;
-                                for (; i < tmp1.Nodes.Count; i++)
+                                for (; i < tmp2.Nodes.Count; i++)
                                 {
-                                    n1.Add(tmp1.Nodes[i].Text);
+                                    n1.Add(tmp2.Nodes[i].Text);
                                 }
                                 if (n1.Contains(channelid))
                                 {

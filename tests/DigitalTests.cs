@@ -47,6 +47,16 @@ namespace CPS.Tests
             Click(main, "mS_File_Open_Click");
         }
 
+
+        /// <summary>Types text into a grid cell as a user does: select it, edit, end the edit.</summary>
+        static void Edit(DataGridView dgv, int row, int col, string text)
+        {
+            dgv.CurrentCell = dgv.Rows[row].Cells[col];
+            dgv.BeginEdit(true);
+            dgv.EditingControl.Text = text;
+            dgv.EndEdit();
+        }
+
         [Fact]
         public void DigitalSettingSurvivesLeavingThePageAndSaveOpen()
         {
@@ -120,6 +130,150 @@ namespace CPS.Tests
                 Ui.Messages.Clear();
                 Click(main.frmquicktext, "btn_delet_Click");
                 Assert.Contains("已达最少数量", Ui.Messages);
+                main.Dispose();
+            });
+        }
+
+        static string[] Names(FormMain main)
+        {
+            return FormMain.dataApplication.listContacter.Select(c => c.Linker_name + "/" + c.Linker_ID + "/" + c.Call_type).ToArray();
+        }
+
+        [Fact]
+        public void ContactsAddInsertDeleteAndTheChannelTxContactListFollows()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Open(main, "数字联系人");
+                FormConnect page = main.frmlinker;
+                DataGridView dgv = Ctl<DataGridView>(page, "dgv_linker");
+                Click(page, "btn_add_Click");
+                Click(page, "btn_add_Click");
+                dgv.CurrentCell = dgv.Rows[1].Cells[1];
+                Click(page, "button1_Click");
+                Assert.Equal(new[] { "联系人1/0000001/1", "联系人4/0000004/1", "联系人2/0000002/1", "联系人3/0000003/1" }, Names(main));
+                Assert.Equal(new object[] { "无", "联系人1", "联系人4", "联系人2", "联系人3" }, main.frmchannel.cbb_TxLinker.Items.Cast<object>());
+                FormMain.dataApplication.listChannel[0].TxContacter = FormMain.dataApplication.listContacter[2];
+                dgv.CurrentCell = dgv.Rows[2].Cells[1];
+                Click(page, "btn_delet_Click");
+                Assert.Equal(new object[] { "无", "联系人1", "联系人4", "联系人3" }, main.frmchannel.cbb_TxLinker.Items.Cast<object>());
+                Assert.Same(DataApplication.contacterNone, FormMain.dataApplication.listChannel[0].TxContacter);
+                Edit(dgv, 1, 1, "Base");
+                Assert.Equal("Base", main.frmchannel.cbb_TxLinker.Items[2]);
+                SaveNewOpen(main);
+                Assert.Equal(new[] { "联系人1/0000001/1", "Base/0000004/1", "联系人3/0000003/1" }, Names(main));
+                Assert.Equal(new object[] { "无", "联系人1", "Base", "联系人3" }, main.frmchannel.cbb_TxLinker.Items.Cast<object>());
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ContactNamesAndIdsStayUniqueAndOnlyOneAllCall()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Open(main, "数字联系人");
+                FormConnect page = main.frmlinker;
+                DataGridView dgv = Ctl<DataGridView>(page, "dgv_linker");
+                Click(page, "btn_add_Click");
+                Click(page, "btn_add_Click");
+                Ui.Messages.Clear();
+                Edit(dgv, 1, 1, "联系人1");
+                Edit(dgv, 1, 2, "1");
+                Edit(dgv, 1, 3, "全呼");
+                Edit(dgv, 2, 3, "全呼");
+                Assert.Equal(new[] { "呼叫别名已存在", "呼叫ID不能重复", "只能有一个全呼" }, Ui.Messages);
+                Assert.Equal(new[] { "联系人1/0000001/1", "联系人2/*******/2", "联系人3/0000003/1" }, Names(main));
+                Assert.Equal("联系人2", dgv.Rows[1].Cells[1].Value);
+                Edit(dgv, 1, 3, "单呼");
+                Edit(dgv, 2, 2, "2");
+                Assert.Equal(new[] { "联系人1/0000001/1", "联系人2/0000002/0", "联系人3/0000003/1" }, Names(main));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ContactCsvExportThenImportGivesTheSameContacts()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Open(main, "数字联系人");
+                FormConnect page = main.frmlinker;
+                DataGridView dgv = Ctl<DataGridView>(page, "dgv_linker");
+                Click(page, "btn_add_Click");
+                Click(page, "btn_add_Click");
+                Edit(dgv, 1, 1, "Base");
+                Edit(dgv, 2, 3, "全呼");
+                string[] before = Names(main);
+                string path = Temp(".csv");
+                Ui.FileAnswer = path;
+                Click(page, "btn_export_Click");
+                Edit(dgv, 0, 1, "Other");
+                dgv.CurrentCell = dgv.Rows[1].Cells[1];
+                Click(page, "btn_delet_Click");
+                Ui.FileAnswer = path;
+                Click(main, "ms_Import_Linker_Click");
+                Assert.Equal(before, Names(main));
+                Assert.Equal("Base", dgv.Rows[1].Cells[1].Value);
+                Assert.Equal(new object[] { "无", "联系人1", "Base", "联系人3" }, main.frmchannel.cbb_TxLinker.Items.Cast<object>());
+                Click(page, "btn_add_Click");
+                Ui.FileAnswer = path;
+                Click(page, "btn_import_Click");
+                Assert.Equal(before, Names(main));
+                Assert.Equal(new[] { 0, 1, 2 }, FormMain.dataApplication.listContacter.Select(c => c.Contact_Index));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void RxGroupListsAddMoveDeleteAndSurviveSaveOpen()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                FormMain.dataApplication.listContacter.Add(new DataContacter { Linker_name = "G2", Linker_ID = "0000002", Contact_Index = 1 });
+                Open(main, "组呼列表1");
+                FormCallGroup page = main.frmcallgroup;
+                Click(page, "btn_add_Click");
+                Click(main, "btn_add_Click");
+                TreeView tree = Ui.Field<TreeView>(main, "treeView1");
+                TreeNode groups = tree.Nodes.Find("组呼", true)[0];
+                Assert.Equal(2, FormMain.dataApplication.listCallGroup.Count);
+                Assert.Same(FormMain.dataApplication.listCallGroup[1], page.dataCallGroup);
+                Ctl<TextBox>(page, "tb_callGroupname").Text = "Team";
+                Ui.Call(page, "tb_callGroupname_Leave", null, EventArgs.Empty);
+                Assert.Equal("Team", groups.Nodes[1].Text);
+                Ui.Messages.Clear();
+                Ui.Call(page, "tb_callGroupname_Leave", null, EventArgs.Empty);
+                Ctl<TextBox>(page, "tb_callGroupname").Text = "组呼列表1";
+                Ui.Call(page, "tb_callGroupname_Leave", null, EventArgs.Empty);
+                Assert.Equal(new[] { "名称已存在" }, Ui.Messages);
+                Assert.Equal("Team", page.dataCallGroup.CallGroupName);
+                Click(main, "btn_backest_Click");
+                Assert.Same(FormMain.dataApplication.listCallGroup[0], page.dataCallGroup);
+                Assert.Equal("联系人1", Ctl<DataGridView>(page, "dgv_member").Rows[0].Cells[1].Value);
+                Click(main, "btn_nextest_Click");
+                Click(page, "btn_add_Click");
+                Click(page, "btn_add_Click");
+                Click(main, "btn_add_Click");
+                Click(main, "btn_delet_Click");
+                Assert.Equal(2, groups.Nodes.Count);
+                SaveNewOpen(main);
+                var lists = FormMain.dataApplication.listCallGroup;
+                Assert.Equal(new[] { "组呼列表1", "Team" }, lists.Select(g => g.CallGroupName));
+                Assert.Equal(new[] { "联系人1", "G2" }, lists[1].contactInCG.Select(c => c.Linker_name));
+                string path = Temp(".csv");
+                Ui.FileAnswer = path;
+                Click(main, "ms_Export_CallGroup_Click");
+                lists[1].contactInCG.Clear();
+                Ui.FileAnswer = path;
+                Click(main, "ms_Import_CallGroup_Click");
+                lists = FormMain.dataApplication.listCallGroup;
+                Assert.Equal(new[] { "组呼列表1", "Team" }, lists.Select(g => g.CallGroupName));
+                Assert.Same(FormMain.dataApplication.listContacter[1], lists[1].contactInCG[1]);
                 main.Dispose();
             });
         }
