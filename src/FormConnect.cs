@@ -41,7 +41,7 @@ namespace CPS
         private static string[] normal_linkerid = new string[10000];
 
         public string buf_name = "";
-        /// <summary>重建表格时结束编辑所引发的CellEndEdit不写回数据</summary>
+        /// <summary>重建表格时（或联系人列表已被打开的文件替换后）结束编辑所引发的CellEndEdit不写回数据</summary>
         private bool reloading = false;
 
         public FormConnect(List<DataContacter> data)
@@ -100,7 +100,7 @@ namespace CPS
                 this.dgv_linker.Rows[i].Cells[1].Value = this.datalinker[i].Linker_name;
                 this.dgv_linker.Rows[i].Cells[2].Value = this.datalinker[i].Linker_ID;
                 this.dgv_linker.Rows[i].Cells[3].Value = 呼叫类型.Items[this.datalinker[i].Call_type];
-                if (this.dgv_linker.Rows[i].Cells[3].Value.Equals("全呼"))
+                if (this.datalinker[i].Call_type == (int)CallType.All_Call)
                 {
                     this.dgv_linker.Rows[i].Cells[2].ReadOnly = true;
                 }
@@ -326,7 +326,7 @@ namespace CPS
 
         private void dgv_linker_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv_linker.CurrentCell != null && !reloading)
+            if (this.dgv_linker.CurrentCell != null && !reloading && datalinker == FormMain.dataApplication.listContacter)
             {
                 int indexrow = this.dgv_linker.CurrentCell.RowIndex;//行数
                 int indexlisk = this.dgv_linker.CurrentCell.ColumnIndex;//列数

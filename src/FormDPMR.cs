@@ -13,6 +13,8 @@ namespace CPS
     {
         private DataApplication appdata = null;
         private bool Initflg = false;
+        /// <summary>页面显示的数据（控件改变写入它；打开文件后由loadData1换成新数据）</summary>
+        private DataDPMR shown = null;
 
         public FormDPMR(DataApplication data)
         {
@@ -88,7 +90,7 @@ namespace CPS
         public void loadData1()
         {
             Initflg = true;
-            DataDPMR d = appdata.dataDpmr;
+            DataDPMR d = shown = appdata.dataDpmr;
             foreach (ComboBox cbb in cbbs)
             {
                 cbb.SelectedIndex = (int)((PropertyInfo)cbb.Tag).GetValue(d, null);
@@ -102,17 +104,17 @@ namespace CPS
             ComboBox cbb = (ComboBox)sender;
             if (Initflg || cbb.SelectedIndex < 0)
                 return;
-            ((PropertyInfo)cbb.Tag).SetValue(appdata.dataDpmr, cbb.SelectedIndex, null);
+            ((PropertyInfo)cbb.Tag).SetValue(shown, cbb.SelectedIndex, null);
         }
         private void tb_Modelname_TextChanged(object sender, EventArgs e)
         {
             if (!Initflg)
-                appdata.dataDpmr.Modelname = tb_Modelname.Text;
+                shown.Modelname = tb_Modelname.Text;
         }
         private void nud_Modelid_ValueChanged(object sender, EventArgs e)
         {
             if (!Initflg)
-                appdata.dataDpmr.Modelid = (int)nud_Modelid.Value;
+                shown.Modelid = (int)nud_Modelid.Value;
         }
     }
 }

@@ -1184,6 +1184,11 @@ namespace CPS
                         }
                         dataApplication.listCallGroup = new List<DataCallGroup>(temp);
                     }
+                    foreach (DataChannelInfo c in dataApplication.listChannel)//信道仍指向原序号的组呼接收列表
+                    {
+                        int k = temp.IndexOf(c.Callgrouplist);
+                        c.Callgrouplist = k >= 0 && k < dataApplication.listCallGroup.Count ? dataApplication.listCallGroup[k] : DataApplication.callGroupNone;
+                    }
                     FormMain_Load(this, null);
                 }
                 else//打开文件失败，显示打开失败

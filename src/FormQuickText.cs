@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using CPS.Data;
 
@@ -13,6 +14,8 @@ namespace CPS
         private Promptlist promp = new Promptlist();
         private bool en = false;
         private bool loading = false;
+        /// <summary>表格显示的列表（打开文件后换成新列表，旧表格结束编辑时不写入新列表）</summary>
+        private List<DataQuickTXT> shown = null;
 
         public FormQuickText(DataApplication data)
         {
@@ -31,6 +34,7 @@ namespace CPS
         public void Init_Dgv(DataApplication data)
         {
             appdata = data;
+            shown = data.dataQuickTXT;
             loading = true;
             dgv_quicktext.Rows.Clear();
             for (int i = 0; i < appdata.dataQuickTXT.Count; i++)
@@ -64,9 +68,9 @@ namespace CPS
         }
         private void dgv_quicktext_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (!loading && e.ColumnIndex == col_Text.Index && e.RowIndex < appdata.dataQuickTXT.Count)
+            if (!loading && e.ColumnIndex == col_Text.Index && e.RowIndex < shown.Count)
             {
-                appdata.dataQuickTXT[e.RowIndex].QuickTxt = Convert.ToString(dgv_quicktext.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                shown[e.RowIndex].QuickTxt = Convert.ToString(dgv_quicktext.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             }
         }
     }

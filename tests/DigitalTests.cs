@@ -269,11 +269,13 @@ namespace CPS.Tests
                 Ui.FileAnswer = path;
                 Click(main, "ms_Export_CallGroup_Click");
                 lists[1].contactInCG.Clear();
+                FormMain.dataApplication.listChannel[0].Callgrouplist = lists[1];
                 Ui.FileAnswer = path;
                 Click(main, "ms_Import_CallGroup_Click");
                 lists = FormMain.dataApplication.listCallGroup;
                 Assert.Equal(new[] { "组呼列表1", "Team" }, lists.Select(g => g.CallGroupName));
                 Assert.Same(FormMain.dataApplication.listContacter[1], lists[1].contactInCG[1]);
+                Assert.Same(lists[1], FormMain.dataApplication.listChannel[0].Callgrouplist);
                 main.Dispose();
             });
         }
