@@ -15,6 +15,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Data;
 using System.Timers;
+using System.Linq;
+using System.Reflection;
+using System.Globalization;
 
 namespace CPS.Data
 {
@@ -99,7 +102,7 @@ namespace CPS.Data
         /// 读写指令
         /// </summary>
         private List<byte> read_atestart = new List<byte>() { 0x24, 0x00, 0x05, 0x52, 0xff , 0x00, 0x00, 0x00 };
-        private List<byte> read_checkkey = new List<byte>() { 0x24, 0x00, 0x0C, 0x52, 0xff , 0x03, 0x01, 0x58, 0x59, 0x40, 0x44, 0x50, 0x4D, 0x52, 0x00 };
+        private List<byte> read_checkkey = new List<byte>() { 0x24, 0x00, 0x14, 0x52, 0xff , 0x03, 0x01, 0x58, 0x59, 0x40, 0x44, 0x50, 0x4D, 0x52, 0x00, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff };//末8字节：编程密码
         /// <summary>
         /// Only its first six bytes are used, as a pattern: a handshake reply starting with them
         /// selects SoD 1. Its header gives a payload length of 0x0011.
@@ -118,7 +121,7 @@ namespace CPS.Data
         /// for the start and end frames, in byte 6.
         /// </summary>
         private List<byte> write_atestart = new List<byte>() { 0x24, 0x00, 0x05, 0x57, 0xff , 0x00, 0x01, 0x00 };
-        private List<byte> write_checkkey = new List<byte>() { 0x24, 0x00, 0x0C, 0x57, 0xff , 0x03, 0x01, 0x58, 0x59, 0x40, 0x44, 0x50, 0x4D, 0x52, 0x00 };
+        private List<byte> write_checkkey = new List<byte>() { 0x24, 0x00, 0x14, 0x57, 0xff , 0x03, 0x01, 0x58, 0x59, 0x40, 0x44, 0x50, 0x4D, 0x52, 0x00, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff };
         private byte[] write_model ={ 0x24, 0x00, 0x11, 0x57, 0xff , 0x04 };
         private List<byte> write_radio = new List<byte>() { 0x24, 0x00, 0x03, 0x57, 0x8f, 0x00 };
         private List<byte> write_end = new List<byte>() { 0x24, 0x00, 0x05, 0x57, 0xff , 0x00, 0x01, 0x01 };
@@ -305,7 +308,7 @@ namespace CPS.Data
                     if (readInfo1() == true)
                         return RESULT_STATE.SUCCESS;
                     else
-                        return RESULT_STATE.FAIL;
+                        return failResult;
                 }
                 else
                 {
@@ -313,12 +316,16 @@ namespace CPS.Data
                     if (writeInfo1() == true)
                         return RESULT_STATE.SUCCESS;
                     else
-                        return RESULT_STATE.FAIL;
+                        return failResult;
                 }
             }
             catch
             {
                 return RESULT_STATE.ILLEGAL_DATA;
+            }
+            finally
+            {
+                timer.Stop();
             }
         }
 
@@ -332,6 +339,8 @@ namespace CPS.Data
         private bool readInfo1() // 读取对讲机上的信息
         {
             this.eepAddr = 0;
+            secData = secCode.Select(c => new List<byte>()).ToArray();
+            sec = blk = blocksDone = totel1 = 0;
             timesForRetry = 5;
             // Port scanning in Timer_Elapsed starts again from the first system port name on each
             // run.
@@ -424,7 +433,8 @@ namespace CPS.Data
                         case STATE.STATE_SEND_R_CHECKKEY:
                             {
                                 System.Threading.Thread.Sleep(100);
-                                if (read_checkkey.Count < 15)
+                                SetPwd(read_checkkey);
+                                if (read_checkkey.Count < 24)
                                 {
                                     read_checkkey.Add(CommPackageChecksum(read_checkkey.ToArray()));
                                 }
@@ -471,10 +481,9 @@ namespace CPS.Data
                                                 }
                                                 else
                                                 {
-                                                    // A wrong answer shows a password-error box and
-                                                    // stays in this state, so only another frame or the
-                                                    // retry timeout moves things on.
-                                                    MessageBox.Show("读写频密码错误");
+                                                    // A wrong answer means the radio refused the
+                                                    // password: the session ends with ILLEAGE_PWD.
+                                                    failResult = RESULT_STATE.ILLEAGE_PWD; return false;
                                                 }
                                             }
                                         }
@@ -487,7 +496,7 @@ namespace CPS.Data
                                             }
                                             else
                                             {
-                                                MessageBox.Show("读写频密码错误");
+                                                failResult = RESULT_STATE.ILLEAGE_PWD; return false;
                                             }
                                         }
                                     }
@@ -644,6 +653,53 @@ namespace CPS.Data
                                 break;
                             }
                         #endregion
+                        //STATE_SEND_R_ZONE ... STATE_SEND_R_LINKERM：各分区按块请求
+                        #region
+                        case STATE.STATE_SEND_R_ZONE: case STATE.STATE_SEND_R_SYSTEM: case STATE.STATE_SEND_R_SCANLIST:
+                        case STATE.STATE_SEND_R_ALERT: case STATE.STATE_SEND_R_DTMF: case STATE.STATE_SEND_R_DPMR:
+                        case STATE.STATE_SEND_R_RXGROUP: case STATE.STATE_SEND_R_DIGEN: case STATE.STATE_SEND_R_QUICKTEXT:
+                        case STATE.STATE_SEND_R_CHANNELX: case STATE.STATE_SEND_R_CHANNELM:
+                        case STATE.STATE_SEND_R_LINKERX: case STATE.STATE_SEND_R_LINKERM:
+                            {
+                                SendBlock(0x52, null);
+                                this.state = rWait[sec];
+                                timesForRetry = 5;
+                                flagRetry = false;
+                                break;
+                            }
+                        #endregion
+                        //STATE_READ_ZONE ... STATE_READ_LINKERM：回帧带回分区代码、块号及数据，不足一块即该分区读完
+                        #region
+                        case STATE.STATE_READ_ZONE: case STATE.STATE_READ_SYSTEM: case STATE.STATE_READ_SCANLIST:
+                        case STATE.STATE_READ_ALERT: case STATE.STATE_READ_DTMF: case STATE.STATE_READ_DPMR:
+                        case STATE.STATE_READ_RXGROUP: case STATE.STATE_READ_DIGEN: case STATE.STATE_READ_QUICKTEXT:
+                        case STATE.STATE_READ_CHANNELX: case STATE.STATE_READ_CHANNELM:
+                        case STATE.STATE_READ_LINKERX: case STATE.STATE_READ_LINKERM:
+                            {
+                                if (Answer())
+                                {
+                                    if (stram_buffer[4] == secCode[sec] && stram_buffer[5] == (byte)(blk >> 8) && stram_buffer[6] == (byte)blk)
+                                    {
+                                        for (i = 7; i < stream_length + 3; i++)
+                                        {
+                                            secData[sec].Add(stram_buffer[i]);
+                                        }
+                                        STATE next = NextBlock(stream_length - 4 == CHUNK, rSend, STATE.STATE_SEND_R_ReadFinish);
+                                        totel1 = sec * 100 / secCode.Length;
+                                        if (next == STATE.STATE_SEND_R_ReadFinish)
+                                        {
+                                            Decode(bufForData);
+                                        }
+                                        this.state = next;
+                                    }
+                                    else
+                                    {
+                                        failResult = RESULT_STATE.ILLEGAL_DATA; return false;
+                                    }
+                                }
+                                break;
+                            }
+                        #endregion
                     }
                 }
                 else
@@ -662,6 +718,9 @@ namespace CPS.Data
         private bool writeInfo1()
         {
             this.eepAddr = 0;
+            secData = Encode(appData);
+            blocksAll = secData.Sum(d => d.Count / CHUNK + 1);
+            sec = blk = blocksDone = totel2 = 0;
             timesForRetry = 5;
             pIdx = 0;
             int i = 0;
@@ -731,10 +790,11 @@ namespace CPS.Data
                         case STATE.STATE_SEND_W_CHECKKEY:
                             {
                                 System.Threading.Thread.Sleep(10);
-                                // The list starts with 15 bytes and a header length of 0x0C, so
-                                // one checksum byte is appended to reach the full 16-byte frame (4
-                                // + 12). Later sends overwrite that byte.
-                                if (write_checkkey.Count < 16)
+                                // The list starts with 23 bytes (the last 8 the password) and a
+                                // header length of 0x14, so one checksum byte is appended to reach
+                                // the full 24-byte frame (4 + 20). Later sends overwrite that byte.
+                                SetPwd(write_checkkey);
+                                if (write_checkkey.Count < 24)
                                 {
                                     write_checkkey.Add(CommPackageChecksum(write_checkkey.ToArray()));
                                 }
@@ -775,7 +835,7 @@ namespace CPS.Data
                                                 }
                                                 else
                                                 {
-                                                    MessageBox.Show("读写频密码错误");
+                                                    failResult = RESULT_STATE.ILLEAGE_PWD; return false;
                                                 }
                                             }
                                         }
@@ -791,7 +851,7 @@ namespace CPS.Data
                                             }
                                             else
                                             {
-                                                MessageBox.Show("读写频密码错误");
+                                                failResult = RESULT_STATE.ILLEAGE_PWD; return false;
                                             }
                                         }
                                     }
@@ -805,11 +865,8 @@ namespace CPS.Data
                         case STATE.STATE_SEND_W_SYSTEM :
                             {
                                 System.Threading.Thread.Sleep(10);
-                                // RadioData converts appData's text fields into fixed-width ASCII
-                                // arrays padded with 0xFF. A null or over-long field throws, and
-                                // DoIt1 reports that as ILLEGAL_DATA.
-                                RadioData(appData.dataRadioInfo);
-                                this.sp.Write(write_radio.ToArray(), 0, write_radio.Count);
+                                // 系统参数分区（含提示音、按键、一键呼叫），可分多块
+                                SendBlock(0x57, secData[sec]);
                                 this.state = STATE.STATE_WRITE_SYSTEM;
                                 timesForRetry = 5;
                                 flagRetry = false;
@@ -835,11 +892,11 @@ namespace CPS.Data
                                             else if (SoD == 1)
                                             {
                                                 // Same 0xfa 0x00 acknowledgement test as the
-                                                // password step, here advancing to the scan-list
-                                                // step.
+                                                // password step, here advancing to the next block
+                                                // or the scan-list step.
                                                 if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
                                                 {
-                                                    this.state = STATE.STATE_SEND_W_SCANLIST;
+                                                    this.state = NextWrite();
                                                 }
                                                 else
                                                 {
@@ -851,7 +908,7 @@ namespace CPS.Data
                                         {
                                             if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
                                             {
-                                                this.state = STATE.STATE_SEND_W_SCANLIST;
+                                                this.state = NextWrite();
                                                 times = 0;
                                             }
                                             else
@@ -922,6 +979,42 @@ namespace CPS.Data
                                                 return false;
                                             }
                                         }
+                                    }
+                                }
+                                break;
+                            }
+                        #endregion
+                        //STATE_SEND_W_ZONE ... STATE_SEND_W_LINKERM（系统参数见上）：各分区按块写入
+                        #region
+                        case STATE.STATE_SEND_W_ZONE: case STATE.STATE_SEND_W_SCANLIST:
+                        case STATE.STATE_SEND_W_ALERT: case STATE.STATE_SEND_W_DTMF: case STATE.STATE_SEND_W_DPMR:
+                        case STATE.STATE_SEND_W_RXGROUP: case STATE.STATE_SEND_W_DIGEN: case STATE.STATE_SEND_W_QUICKTEXT:
+                        case STATE.STATE_SEND_W_CHANNELX: case STATE.STATE_SEND_W_CHANNELM:
+                        case STATE.STATE_SEND_W_LINKERX: case STATE.STATE_SEND_W_LINKERM:
+                            {
+                                SendBlock(0x57, secData[sec]);
+                                this.state = wWait[sec];
+                                timesForRetry = 5;
+                                flagRetry = false;
+                                break;
+                            }
+                        #endregion
+                        #region
+                        case STATE.STATE_WRITE_ZONE: case STATE.STATE_WRITE_SCANLIST:
+                        case STATE.STATE_WRITE_ALERT: case STATE.STATE_WRITE_DTMF: case STATE.STATE_WRITE_DPMR:
+                        case STATE.STATE_WRITE_RXGROUP: case STATE.STATE_WRITE_DIGEN: case STATE.STATE_WRITE_QUICKTEXT:
+                        case STATE.STATE_WRITE_CHANNELX: case STATE.STATE_WRITE_CHANNELM:
+                        case STATE.STATE_WRITE_LINKERX: case STATE.STATE_WRITE_LINKERM:
+                            {
+                                if (Answer())
+                                {
+                                    if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
+                                    {
+                                        this.state = NextWrite();
+                                    }
+                                    else
+                                    {
+                                        failResult = RESULT_STATE.ILLEGAL_DATA; return false;
                                     }
                                 }
                                 break;
@@ -1141,6 +1234,294 @@ namespace CPS.Data
 
 
 
+        #region 分区数据：帧、编码与解码
+        /// <summary>
+        /// 各分区在帧负载首字节中的代码，按传送顺序；rSend/rWait、wSend/wWait 为对应的收发状态。
+        /// 信道、联系人分为表头（X：个数）与成员（M：逐项数据）两个分区。
+        /// </summary>
+        private static readonly byte[] secCode = { 0x81, 0x82, 0x83, 0x84, 0x85, 0x86, 0x87, 0x88, 0x89, 0x8a, 0x8b, 0x8c, 0x8d };
+        private static readonly STATE[] rSend = { STATE.STATE_SEND_R_ZONE, STATE.STATE_SEND_R_SYSTEM, STATE.STATE_SEND_R_SCANLIST, STATE.STATE_SEND_R_ALERT, STATE.STATE_SEND_R_DTMF, STATE.STATE_SEND_R_DPMR, STATE.STATE_SEND_R_RXGROUP, STATE.STATE_SEND_R_DIGEN, STATE.STATE_SEND_R_QUICKTEXT, STATE.STATE_SEND_R_CHANNELX, STATE.STATE_SEND_R_CHANNELM, STATE.STATE_SEND_R_LINKERX, STATE.STATE_SEND_R_LINKERM };
+        private static readonly STATE[] rWait = { STATE.STATE_READ_ZONE, STATE.STATE_READ_SYSTEM, STATE.STATE_READ_SCANLIST, STATE.STATE_READ_ALERT, STATE.STATE_READ_DTMF, STATE.STATE_READ_DPMR, STATE.STATE_READ_RXGROUP, STATE.STATE_READ_DIGEN, STATE.STATE_READ_QUICKTEXT, STATE.STATE_READ_CHANNELX, STATE.STATE_READ_CHANNELM, STATE.STATE_READ_LINKERX, STATE.STATE_READ_LINKERM };
+        private static readonly STATE[] wSend = { STATE.STATE_SEND_W_ZONE, STATE.STATE_SEND_W_SYSTEM, STATE.STATE_SEND_W_SCANLIST, STATE.STATE_SEND_W_ALERT, STATE.STATE_SEND_W_DTMF, STATE.STATE_SEND_W_DPMR, STATE.STATE_SEND_W_RXGROUP, STATE.STATE_SEND_W_DIGEN, STATE.STATE_SEND_W_QUICKTEXT, STATE.STATE_SEND_W_CHANNELX, STATE.STATE_SEND_W_CHANNELM, STATE.STATE_SEND_W_LINKERX, STATE.STATE_SEND_W_LINKERM };
+        private static readonly STATE[] wWait = { STATE.STATE_WRITE_ZONE, STATE.STATE_WRITE_SYSTEM, STATE.STATE_WRITE_SCANLIST, STATE.STATE_WRITE_ALERT, STATE.STATE_WRITE_DTMF, STATE.STATE_WRITE_DPMR, STATE.STATE_WRITE_RXGROUP, STATE.STATE_WRITE_DIGEN, STATE.STATE_WRITE_QUICKTEXT, STATE.STATE_WRITE_CHANNELX, STATE.STATE_WRITE_CHANNELM, STATE.STATE_WRITE_LINKERX, STATE.STATE_WRITE_LINKERM };
+        /// <summary>
+        /// 每帧最多携带的分区数据字节数：负载 = 代码 + 两字节块号 + 数据 + 校验码 ≤ max_package_len。
+        /// 一个分区分成若干块，最后一块不足 CHUNK 字节（可为空），收方据此知道分区结束。
+        /// </summary>
+        private const int CHUNK = 255;
+        private int sec = 0, blk = 0, blocksDone = 0, blocksAll = 1;
+        /// <summary>各分区的数据：写频时为待发数据，读频时为已收数据</summary>
+        private List<byte>[] secData = null;
+        /// <summary>失败时 DoIt 返回的结果：密码错误、无效数据或（超时）失败</summary>
+        private RESULT_STATE failResult = RESULT_STATE.FAIL;
+        private byte[] rdBuf = new byte[0];
+        private int rdPos = 0;
+
+        /// <summary>
+        /// 组帧：0x24、负载长度（大端，含校验码）、类型（0x52读/0x57写）、负载、校验码
+        /// </summary>
+        private byte[] Frame(byte type, IEnumerable<byte> payload)
+        {
+            List<byte> f = new List<byte>() { 0x24, 0, 0, type };
+            f.AddRange(payload);
+            f[1] = (byte)((f.Count - 3) >> 8);
+            f[2] = (byte)(f.Count - 3);
+            f.Add(CommPackageChecksum(f.ToArray()));
+            return f.ToArray();
+        }
+        /// <summary>
+        /// 发送当前分区的第 blk 块：负载为分区代码、块号（大端），写频时再加该块数据
+        /// </summary>
+        private void SendBlock(byte type, List<byte> data)
+        {
+            List<byte> p = new List<byte>() { secCode[sec], (byte)(blk >> 8), (byte)blk };
+            if (data != null)
+            {
+                p.AddRange(data.Skip(blk * CHUNK).Take(CHUNK));
+            }
+            byte[] f = Frame(type, p);
+            this.sp.Write(f, 0, f.Length);
+        }
+        /// <summary>
+        /// 收一个字节；收齐一帧（SoD 0 时已跳过回显的那一帧）时返回真
+        /// </summary>
+        private bool Answer()
+        {
+            if (this.sp.BytesToRead <= 0)
+                return false;
+            this.sp.Read(bufForReceiveData, 0, 1);
+            if (!CommPackage(bufForReceiveData[0]))
+                return false;
+            if (SoD == 0 && times == 0)
+            {
+                times = 1;
+                return false;
+            }
+            times = 0;
+            return true;
+        }
+        /// <summary>
+        /// 一块完成后的下一状态：同一分区的下一块，或下一分区的第一块，全部完成则为 finish
+        /// </summary>
+        private STATE NextBlock(bool more, STATE[] send, STATE finish)
+        {
+            blocksDone++;
+            if (more)
+            {
+                blk++;
+                return send[sec];
+            }
+            blk = 0;
+            return ++sec < send.Length ? send[sec] : finish;
+        }
+        private STATE NextWrite()
+        {
+            STATE next = NextBlock((blk + 1) * CHUNK <= secData[sec].Count, wSend, STATE.STATE_SEND_W_WriteFinish);
+            totel2 = blocksDone * 100 / blocksAll;
+            return next;
+        }
+        /// <summary>
+        /// 把进度对话框中输入的编程密码（至多8字节，余位0xff）放进密码帧的第15-22字节
+        /// </summary>
+        private void SetPwd(List<byte> key)
+        {
+            byte[] pwd = Encoding.UTF8.GetBytes(FormProgressBar.OptPwd ?? "");
+            for (int k = 0; k < 8; k++)
+            {
+                key[15 + k] = k < pwd.Length ? pwd[k] : (byte)0xff;
+            }
+        }
+
+        /// <summary>
+        /// 各分区的固定格式。一个对象的字段为其可写的字符串与数值属性，按属性名（序数）排列：
+        /// 整数4字节大端，字符串为2字节长度加UTF-8字节，小数按字符串。引用（联系人、组呼列表、
+        /// 扫描列表、成员信道）记为所在列表的序号，-1为“无”。列表先记个数。
+        /// 系统分区以读写频密码开头，对讲机据此核对密码帧。
+        /// </summary>
+        private List<byte>[] Encode(DataApplication d)
+        {
+            List<byte>[] s = secCode.Select(c => new List<byte>()).ToArray();
+            PutList(s[0], d.listZone, z => PutIdx(s[0], z.ChannelInZone, d.listChannel));
+            Put(s[1], d.dataSysInfor.NewPassword);
+            PutObj(s[1], d.dataSysInfor);
+            PutObj(s[1], d.dataBeep);
+            PutObj(s[1], d.dataKey);
+            foreach (Data1keycall c in d.data1keycall)
+            {
+                PutObj(s[1], c);
+                Put(s[1], d.listContacter.IndexOf(c.Calllist));
+            }
+            PutList(s[2], d.listScan, l => PutIdx(s[2], l.ChannelInScan, d.listChannel));
+            PutObj(s[3], d.dataDigitalalert);
+            PutObj(s[3], d.dataAnalert);
+            PutObj(s[4], d.dataDtmf);
+            PutObj(s[5], d.dataDpmr);
+            PutList(s[6], d.listCallGroup, g => PutIdx(s[6], g.contactInCG, d.listContacter));
+            PutList(s[7], d.dataDigitalEncryption, null);
+            PutList(s[8], d.dataQuickTXT, null);
+            Put(s[9], d.listChannel.Count);
+            foreach (DataChannelInfo c in d.listChannel)
+            {
+                PutObj(s[10], c);
+                Put(s[10], d.listContacter.IndexOf(c.TxContacter));
+                Put(s[10], d.listCallGroup.IndexOf(c.Callgrouplist));
+                Put(s[10], d.listScan.IndexOf(c.Scanlist));
+            }
+            Put(s[11], d.listContacter.Count);
+            foreach (DataContacter c in d.listContacter)
+            {
+                PutObj(s[12], c);
+            }
+            return s;
+        }
+        /// <summary>
+        /// 由读到的各分区填写 d：先按信道、联系人表头建好对象，成员与引用再按序号指向它们。
+        /// 对讲机未存的分区（空）保留 d 的默认值。
+        /// </summary>
+        private void Decode(DataApplication d)
+        {
+            if (Begin(9)) d.listChannel = Enumerable.Range(0, GetInt()).Select(k => new DataChannelInfo()).ToList();
+            if (Begin(11)) d.listContacter = Enumerable.Range(0, GetInt()).Select(k => new DataContacter()).ToList();
+            if (Begin(0)) d.listZone = GetList<DataZone>(z => z.ChannelInZone = GetIdx(d.listChannel));
+            if (Begin(2)) d.listScan = GetList<DataScanlist>(l => l.ChannelInScan = GetIdx(d.listChannel));
+            if (Begin(6)) d.listCallGroup = GetList<DataCallGroup>(g => g.contactInCG = GetIdx(d.listContacter));
+            if (Begin(7)) d.dataDigitalEncryption = GetList<DatDigitalEncryption>(null);
+            if (Begin(8)) d.dataQuickTXT = GetList<DataQuickTXT>(null);
+            if (Begin(3))
+            {
+                GetObj(d.dataDigitalalert);
+                GetObj(d.dataAnalert);
+            }
+            if (Begin(4)) GetObj(d.dataDtmf);
+            if (Begin(5)) GetObj(d.dataDpmr);
+            if (Begin(1))
+            {
+                GetStr();
+                GetObj(d.dataSysInfor);
+                GetObj(d.dataBeep);
+                GetObj(d.dataKey);
+                foreach (Data1keycall c in d.data1keycall)
+                {
+                    GetObj(c);
+                    c.Calllist = Ref(d.listContacter, DataApplication.contacterNone);
+                }
+            }
+            if (Begin(10))
+            {
+                foreach (DataChannelInfo c in d.listChannel)
+                {
+                    GetObj(c);
+                    c.TxContacter = Ref(d.listContacter, DataApplication.contacterNone);
+                    c.Callgrouplist = Ref(d.listCallGroup, DataApplication.callGroupNone);
+                    c.Scanlist = Ref(d.listScan, DataApplication.scanListNone);
+                }
+            }
+            if (Begin(12))
+            {
+                foreach (DataContacter c in d.listContacter)
+                {
+                    GetObj(c);
+                }
+            }
+        }
+        private static PropertyInfo[] Fields(Type t)
+        {
+            return t.GetProperties().Where(p => p.CanWrite && (p.PropertyType == typeof(string) || p.PropertyType.IsPrimitive))
+                .OrderBy(p => p.Name, StringComparer.Ordinal).ToArray();
+        }
+        private static void Put(List<byte> b, int v)
+        {
+            b.AddRange(new byte[] { (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v });
+        }
+        private static void Put(List<byte> b, string v)
+        {
+            byte[] s = Encoding.UTF8.GetBytes(v ?? "");
+            b.Add((byte)(s.Length >> 8));
+            b.Add((byte)s.Length);
+            b.AddRange(s);
+        }
+        private static void PutObj(List<byte> b, object o)
+        {
+            foreach (PropertyInfo p in Fields(o.GetType()))
+            {
+                object v = p.GetValue(o, null);
+                if (p.PropertyType == typeof(string))
+                    Put(b, (string)v);
+                else if (p.PropertyType == typeof(double))
+                    Put(b, ((double)v).ToString("R", CultureInfo.InvariantCulture));
+                else
+                    Put(b, Convert.ToInt32(v));
+            }
+        }
+        private static void PutList<T>(List<byte> b, List<T> list, Action<T> more)
+        {
+            Put(b, list.Count);
+            foreach (T o in list)
+            {
+                PutObj(b, o);
+                if (more != null) more(o);
+            }
+        }
+        private static void PutIdx<T>(List<byte> b, List<T> members, List<T> all)
+        {
+            List<int> idx = members.Select(m => all.IndexOf(m)).Where(k => k >= 0).ToList();
+            Put(b, idx.Count);
+            foreach (int k in idx) Put(b, k);
+        }
+        private bool Begin(int k)
+        {
+            rdBuf = secData[k].ToArray();
+            rdPos = 0;
+            return rdBuf.Length > 0;
+        }
+        private int GetInt()
+        {
+            rdPos += 4;
+            return (rdBuf[rdPos - 4] << 24) | (rdBuf[rdPos - 3] << 16) | (rdBuf[rdPos - 2] << 8) | rdBuf[rdPos - 1];
+        }
+        private string GetStr()
+        {
+            int n = (rdBuf[rdPos] << 8) | rdBuf[rdPos + 1];
+            rdPos += 2 + n;
+            return Encoding.UTF8.GetString(rdBuf, rdPos - n, n);
+        }
+        private void GetObj(object o)
+        {
+            foreach (PropertyInfo p in Fields(o.GetType()))
+            {
+                if (p.PropertyType == typeof(string))
+                    p.SetValue(o, GetStr(), null);
+                else if (p.PropertyType == typeof(double))
+                    p.SetValue(o, double.Parse(GetStr(), CultureInfo.InvariantCulture), null);
+                else
+                    p.SetValue(o, Convert.ChangeType(GetInt(), p.PropertyType), null);
+            }
+        }
+        private List<T> GetList<T>(Action<T> more) where T : new()
+        {
+            List<T> list = new List<T>();
+            for (int n = GetInt(); n > 0; n--)
+            {
+                T o = new T();
+                GetObj(o);
+                if (more != null) more(o);
+                list.Add(o);
+            }
+            return list;
+        }
+        private List<T> GetIdx<T>(List<T> all)
+        {
+            List<T> list = new List<T>();
+            for (int n = GetInt(); n > 0; n--) list.Add(all[GetInt()]);
+            return list;
+        }
+        private T Ref<T>(List<T> all, T none)
+        {
+            int k = GetInt();
+            return k >= 0 && k < all.Count ? all[k] : none;
+        }
+        #endregion
+
         /// <summary>
         /// Unpacks the radio-info frame in data (stram_buffer) by fixed frame offsets. Reserveword
         /// comes from bytes 7-8. The text fields start at 14 (serial number), 46 (ModelWord), 62
@@ -1186,6 +1567,7 @@ namespace CPS.Data
             // Each field is copied into its own array first, so the decoders read only that
             // field's bytes.
             this.bufForData.dataRadioInfo.SerialNumber = explainAccii16(buf1);
+            this.bufForData.dataRadioInfo.ModelName = explainAccii16(buf2);
             this.bufForData.dataRadioInfo.ModelWord = explainAccii16(buf3);
             this.bufForData.dataRadioInfo.SoftwareVersion = explainAccii12(buf4);
             this.bufForData.dataRadioInfo.HardwareVersion = explainAccii12(buf5);
