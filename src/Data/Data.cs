@@ -69,7 +69,7 @@ namespace CPS.Data
     {
         private MySerialPort sP;//串口
         private System.Timers.Timer timer;
-        private byte stream_index;
+        private UInt16 stream_index;
         private UInt16 stream_length;
 
     
