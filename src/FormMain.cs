@@ -1330,6 +1330,10 @@ namespace CPS
             {
                 resources.ApplyResources(item, item.Name);
             }
+            foreach (Control item in splitContainer2.Panel2.Controls)
+            {
+                item.Text = resources.GetString(item.Name + ".Text");
+            }
             #endregion
             #region ToolBar
             foreach (var item in toolStrip.Items)
@@ -3448,7 +3452,10 @@ namespace CPS
                             }
                         }
                     }
-                    dataApplication.listZone[number].Zone_name = NewNodetext;
+                    if (dataApplication.listZone[number].Zone_name == "")
+                    {
+                        dataApplication.listZone[number].Zone_name = NewNodetext;
+                    }
                     TreeNode tmp3 = new TreeNode();
                     tmp3.Name = NewNodename;
                     tmp3.Text = dataApplication.listZone[number].Zone_name;
@@ -3549,7 +3556,7 @@ namespace CPS
                             }
                             else
                             {
-                                NewNodetext = "Scan" + STnumber;
+                                NewNodetext = "Scan " + STnumber;
                                 flag = false;
                                 exist = false;
                             }
