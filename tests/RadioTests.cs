@@ -165,9 +165,7 @@ namespace CPS.Tests
         [Fact]
         public void FramesCarryLengthTypeAndChecksum()
         {
-            Type t = typeof(FormMain).Assembly.GetType("CPS.Data.WriFreq");
-            object port = Activator.CreateInstance(typeof(FormMain).Assembly.GetType("CPS.Data.MySerialPort"));
-            object wf = Activator.CreateInstance(t, port, new DataApplication(), WRIFREQ_DIR.DIR_WRITE, new FrequencyRange());
+            var wf = new WriFreq(new MySerialPort(), new DataApplication(), WRIFREQ_DIR.DIR_WRITE, new FrequencyRange());
             Ui.Field<System.Timers.Timer>(wf, "timer").Stop();
             var frame = (byte[])Ui.Call(wf, "Frame", (byte)0x52, new byte[] { 0x8f, 0x00 });
             Assert.Equal(new byte[] { 0x24, 0x00, 0x03, 0x52, 0x8f, 0x00, 0xde }, frame);
