@@ -96,9 +96,10 @@ namespace CPS.Tests
             return m.Invoke(o, args);
         }
 
-        /// <summary>Builds the main window the way Program does.</summary>
-        public static FormMain StartMain()
+        /// <summary>Builds the main window the way Program does, in the language given.</summary>
+        public static FormMain StartMain(string lang = "Simplified Chinese")
         {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Application.StartupPath, "Setting.ini"), "[Config]\nlang=" + lang + "\ncom=COM1\n");
             var main = new FormMain();
             main.Show();
             return main;
