@@ -36,7 +36,7 @@ namespace CPS
             // 
             this.dgv_key.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.col_Key, this.col_Short, this.col_Long });
             this.dgv_key.Location = new System.Drawing.Point(20, 20);
-            this.dgv_key.Size = new System.Drawing.Size(484, 220);
+            this.dgv_key.Size = new System.Drawing.Size(484, 180);
             this.dgv_key.TabIndex = 0;
             this.col_Key.ReadOnly = true;
             this.col_Key.Width = 80;
@@ -46,8 +46,8 @@ namespace CPS
             // dgv_1keycall
             // 
             this.dgv_1keycall.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.col_Number, this.col_Callmode, this.col_Calllist, this.col_Calltype, this.col_Message });
-            this.dgv_1keycall.Location = new System.Drawing.Point(20, 260);
-            this.dgv_1keycall.Size = new System.Drawing.Size(704, 180);
+            this.dgv_1keycall.Location = new System.Drawing.Point(20, 220);
+            this.dgv_1keycall.Size = new System.Drawing.Size(704, 140);
             this.dgv_1keycall.TabIndex = 1;
             this.col_Number.ReadOnly = true;
             this.col_Number.Width = 100;
@@ -61,6 +61,8 @@ namespace CPS
                 dgv.AllowUserToDeleteRows = false;
                 dgv.AllowUserToResizeRows = false;
                 dgv.RowHeadersVisible = false;
+                dgv.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+                dgv.BackgroundColor = System.Drawing.SystemColors.Control;
                 dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
                 dgv.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellValueChanged);
                 dgv.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgv_CurrentCellDirtyStateChanged);
@@ -72,7 +74,7 @@ namespace CPS
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(750, 460);
+            this.ClientSize = new System.Drawing.Size(750, 380);
             this.Controls.Add(this.dgv_key);
             this.Controls.Add(this.dgv_1keycall);
             this.Name = "Formkey";
