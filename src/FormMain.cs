@@ -2291,6 +2291,7 @@ namespace CPS
                   
                     dataApplication.listZone.Add(new DataZone());                       
                     dataApplication.listZone[dataApplication.listZone.Count - 1].Zone_name = NewNodetext;
+                    frmsys.cbb_startzone.Items.Add(NewNodetext);
                     frmzone.loadForm(dataApplication.listZone[dataApplication.listZone.Count - 1], dataApplication.listChannel);
                     frmzone.Name = NewNodename;
                     tabControl1.SelectedTab.Text = dataApplication.listZone[dataApplication.listZone.Count -1].Zone_name;
@@ -2830,15 +2831,15 @@ namespace CPS
             {
                 i = dataApplication.listZone.Count - 1;
             }
-            if (frmsys.cbb_startzone.SelectedIndex == i)
+            if (frmsys.cbb_startzone.SelectedIndex == index)
             {
                 frmsys.cbb_startzone.SelectedIndex = 0;
             }
-            else if (frmsys.cbb_startzone.SelectedIndex > i)
+            else if (frmsys.cbb_startzone.SelectedIndex > index)
             {
                 frmsys.cbb_startzone.SelectedIndex = frmsys.cbb_startzone.SelectedIndex - 1;
             }
-            frmsys.cbb_startzone.Items.RemoveAt(i);
+            frmsys.cbb_startzone.Items.RemoveAt(index);
             frmzone.loadForm(dataApplication.listZone[i], dataApplication.listChannel);
             tabControl1.SelectedTab.Text = dataApplication.listZone[i].Zone_name;
         }

@@ -61,7 +61,7 @@ namespace CPS
             for (int i = 0; i < this.fields.Length; i++)
             {
                 int x = i < 15 ? 20 : 390;
-                int y = 20 + 30 * (i % 15);
+                int y = 20 + 28 * (i % 15);
                 this.lab_fields[i] = new System.Windows.Forms.Label();
                 this.lab_fields[i].AutoSize = true;
                 this.lab_fields[i].Location = new System.Drawing.Point(x, y + 4);
@@ -92,7 +92,7 @@ namespace CPS
             // 
             // btn_Password
             // 
-            this.btn_Password.Location = new System.Drawing.Point(560, 480);
+            this.btn_Password.Location = new System.Drawing.Point(560, 446);
             this.btn_Password.Size = new System.Drawing.Size(150, 30);
             this.btn_Password.TabIndex = 30;
             this.btn_Password.UseVisualStyleBackColor = true;
@@ -103,7 +103,7 @@ namespace CPS
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(740, 530);
+            this.ClientSize = new System.Drawing.Size(740, 490);
             this.Controls.Add(this.btn_Password);
             this.Name = "FormSystemInfo";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
