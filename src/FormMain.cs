@@ -2295,6 +2295,7 @@ namespace CPS
                   
                     dataApplication.listZone.Add(new DataZone());                       
                     dataApplication.listZone[dataApplication.listZone.Count - 1].Zone_name = NewNodetext;
+                    frmsys.cbb_startzone.Items.Add(NewNodetext);
                     frmzone.loadForm(dataApplication.listZone[dataApplication.listZone.Count - 1], dataApplication.listChannel);
                     frmzone.Name = NewNodename;
                     tabControl1.SelectedTab.Text = dataApplication.listZone[dataApplication.listZone.Count -1].Zone_name;
@@ -2834,15 +2835,15 @@ namespace CPS
             {
                 i = dataApplication.listZone.Count - 1;
             }
-            if (frmsys.cbb_startzone.SelectedIndex == i)
+            if (frmsys.cbb_startzone.SelectedIndex == index)
             {
                 frmsys.cbb_startzone.SelectedIndex = 0;
             }
-            else if (frmsys.cbb_startzone.SelectedIndex > i)
+            else if (frmsys.cbb_startzone.SelectedIndex > index)
             {
                 frmsys.cbb_startzone.SelectedIndex = frmsys.cbb_startzone.SelectedIndex - 1;
             }
-            frmsys.cbb_startzone.Items.RemoveAt(i);
+            frmsys.cbb_startzone.Items.RemoveAt(index);
             frmzone.loadForm(dataApplication.listZone[i], dataApplication.listChannel);
             tabControl1.SelectedTab.Text = dataApplication.listZone[i].Zone_name;
         }
@@ -2912,6 +2913,8 @@ namespace CPS
                 }
                 frmdigitalalert.cbb_JumpChannel.Items.RemoveAt(j + 1);
             }
+            foreach (DataZone z in dataApplication.listZone) z.ChannelInZone.Remove(dataApplication.listChannel[i]);
+            foreach (DataScanlist s in dataApplication.listScan) s.ChannelInScan.Remove(dataApplication.listChannel[i]);
             dataApplication.listChannel.RemoveAt(i);
             for (int k = i; k < dataApplication.listChannel.Count; k++)
             {
