@@ -173,7 +173,9 @@ namespace CPS.Tests
             Assert.True(parse(new byte[] { 0x11, 0x00 }.Concat(frame).ToArray()));   // bytes before the sync are dropped
             frame[5] = 1;
             Assert.False(parse(frame));                                            // checksum mismatch
+            // a length past max_package_len (0x104) is dropped and the next frame still parses
             Assert.True(parse(new byte[] { 0x24, 0x01, 0x04 }.Concat((byte[])Ui.Call(wf, "Frame", (byte)0x57, new byte[] { 0xfa, 0x00 })).ToArray()));
+            Assert.True(parse((byte[])Ui.Call(wf, "Frame", (byte)0x52, new byte[258])));   // the longest payload, 259 bytes
         }
     }
 }
