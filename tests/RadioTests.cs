@@ -10,39 +10,9 @@ using Xunit;
 
 namespace CPS.Tests
 {
-    /// <summary>
-    /// A test that opens a serial port: a pty refuses the DTR/RTS ioctls SerialPort.Open sends, and
-    /// only LD_PRELOAD puts stubs/ptyshim.c in place, so these run in the child test run that
-    /// PortTestsPassUnderShim starts with it; the outer run skips them.
-    /// </summary>
-    public class PortFactAttribute : FactAttribute
-    {
-        public PortFactAttribute()
-        {
-            if (!RadioTests.Shimmed) Skip = "runs in PortTestsPassUnderShim's child run";
-        }
-    }
-
     public class RadioTests
     {
-        internal static bool Shimmed => (Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptyshim");
         static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(RadioTests).Assembly.Location), "..", ".."));
-
-        [Fact]
-        public void PortTestsPassUnderShim()
-        {
-            if (Shimmed) return;
-            var psi = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{typeof(RadioTests).Assembly.Location}\" -noshadow -class CPS.Tests.RadioTests")
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            psi.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Root, "bin", "libptyshim.so");
-            using (Process p = Process.Start(psi))
-            {
-                var output = p.StandardOutput.ReadToEndAsync();
-                bool done = p.WaitForExit(300000);
-                if (!done) p.Kill();
-                Assert.True(done && p.ExitCode == 0, output.Result);
-            }
-        }
 
         /// <summary>socat joins a pty link to the stand-in with memory file mem, or to nothing.</summary>
         static Process Radio(string link, string mem)
@@ -93,7 +63,7 @@ namespace CPS.Tests
             return o;
         }
 
-        [PortFact]
+        [Fact]
         public void WriteThenReadGivesBackTheCodeplug()
         {
             string link = Path.Combine(Path.GetTempPath(), "cps-radio-" + Guid.NewGuid().ToString("N")), mem = link + ".mem";
@@ -148,7 +118,7 @@ namespace CPS.Tests
             }
         }
 
-        [PortFact]
+        [Fact]
         public void WrongPasswordAndNoAnswerEndInTheirMessages()
         {
             string link = Path.Combine(Path.GetTempPath(), "cps-radio-" + Guid.NewGuid().ToString("N")), mem = link + ".mem";
