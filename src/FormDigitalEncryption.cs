@@ -114,6 +114,7 @@ namespace CPS
             {
                 if (dgv_digitalEncry.CurrentCell != null)
                 {
+                    this.dgv_digitalEncry.CurrentCell = null;
                     this.dgv_digitalEncry.Rows.Insert(CurrentRowIndex, new DataGridViewRow());
                     this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[(int)CurrentRowIndex].Cells[0];
                     this.datdigitalEncryption.Insert(CurrentRowIndex, new DatDigitalEncryption());
@@ -140,6 +141,7 @@ namespace CPS
             {
                 if (dgv_digitalEncry.CurrentCell != null)
                 {
+                    this.dgv_digitalEncry.CurrentCell = null;
                     this.dgv_digitalEncry.Rows.RemoveAt((int)CurrentRowIndex);
                     if (CurrentRowIndex == this.dgv_digitalEncry.Rows.Count)
                     {
@@ -165,7 +167,7 @@ namespace CPS
                 switch (ColumnIndex)
                 {
                     case 1:
-                        if (checkname(Convert.ToString(dgv_digitalEncry.CurrentCell.Value)) && changeflg)
+                        if (checkname(Convert.ToString(dgv_digitalEncry.CurrentCell.Value)) && changeflg && Convert.ToString(dgv_digitalEncry.CurrentCell.Value) != datdigitalEncryption[CurrentRowIndex].Name)
                         {
                             changeflg = false;
                             MessageBox.Show(Prompt.prompt[1]);

@@ -300,11 +300,19 @@ namespace CPS.Tests
                 Ui.Messages.Clear();
                 dgv.EndEdit();
                 Assert.Contains("已存在", Ui.Messages);
+                Ui.Messages.Clear();
+                Edit(dgv, 0, 1, "数字密钥 01");
+                Assert.Empty(Ui.Messages);
                 SaveNewOpen(main);
                 Open(main, "数字加密");
                 Assert.Equal(new[] { "数字密钥 01", "数字密钥 02" }, FormMain.dataApplication.dataDigitalEncryption.Select(k => k.Name));
                 Assert.Equal(0xBEEF, FormMain.dataApplication.dataDigitalEncryption[1].Word);
                 Assert.Equal("BEEF", dgv.Rows[1].Cells[2].Value);
+                dgv.CurrentCell = dgv.Rows[0].Cells[1];
+                Ui.Messages.Clear();
+                Click(page, "btn_delet_Click");
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(new[] { "数字密钥 02" }, FormMain.dataApplication.dataDigitalEncryption.Select(k => k.Name));
                 main.Dispose();
             });
         }
