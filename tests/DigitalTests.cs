@@ -11,11 +11,6 @@ namespace CPS.Tests
     /// <summary>Digital services and emergency pages (jobs 12-17, 19, contacts and rx groups of 20).</summary>
     public class DigitalTests
     {
-        static T Ctl<T>(Form page, string name)
-        {
-            return Ui.Field<T>(page, name);
-        }
-
         static string Temp(string ext)
         {
             return Path.Combine(Path.GetTempPath(), "cps-dg-" + Guid.NewGuid().ToString("N") + ext);
@@ -47,7 +42,6 @@ namespace CPS.Tests
             Click(main, "mS_File_Open_Click");
         }
 
-
         /// <summary>Types text into a grid cell as a user does: select it, edit, end the edit.</summary>
         static void Edit(DataGridView dgv, int row, int col, string text)
         {
@@ -64,10 +58,10 @@ namespace CPS.Tests
             {
                 var main = Ui.StartMain();
                 Open(main, "DPMR设置");
-                ComboBox[] cbbs = Ctl<ComboBox[]>(main.frmdpmp, "cbbs");
+                ComboBox[] cbbs = Ui.Field<ComboBox[]>(main.frmdpmp, "cbbs");
                 foreach (ComboBox c in cbbs) c.SelectedIndex = 1;
-                Ctl<TextBox>(main.frmdpmp, "tb_Modelname").Text = "Base";
-                Ctl<NumericUpDown>(main.frmdpmp, "nud_Modelid").Value = 1234;
+                Ui.Field<TextBox>(main.frmdpmp, "tb_Modelname").Text = "Base";
+                Ui.Field<NumericUpDown>(main.frmdpmp, "nud_Modelid").Value = 1234;
                 SaveNewOpen(main);
                 Open(main, "DPMR设置");
                 DataDPMR d = FormMain.dataApplication.dataDpmr;
@@ -76,7 +70,7 @@ namespace CPS.Tests
                 Assert.Equal(1, d.Messagedata);
                 Assert.Equal("Base", d.Modelname);
                 Assert.Equal(1234, d.Modelid);
-                Assert.Equal("Base", Ctl<TextBox>(main.frmdpmp, "tb_Modelname").Text);
+                Assert.Equal("Base", Ui.Field<TextBox>(main.frmdpmp, "tb_Modelname").Text);
                 main.Dispose();
             });
         }
@@ -92,10 +86,10 @@ namespace CPS.Tests
                 Open(main, "数字紧急报警");
                 Assert.Equal(new object[] { "当前信道", "D1" }, main.frmdigitalalert.cbb_JumpChannel.Items.Cast<object>());
                 foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel", "cbb_Alert_times", "cbb_Hot_wheat", "cbb_Rx" })
-                    Ctl<ComboBox>(main.frmdigitalalert, c).SelectedIndex = 1;
+                    Ui.Field<ComboBox>(main.frmdigitalalert, c).SelectedIndex = 1;
                 Open(main, "模拟紧急报警");
                 foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel" })
-                    Ctl<ComboBox>(main.frmanaalert, c).SelectedIndex = 1;
+                    Ui.Field<ComboBox>(main.frmanaalert, c).SelectedIndex = 1;
                 SaveNewOpen(main);
                 DataDigitalAlert d = FormMain.dataApplication.dataDigitalalert;
                 Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { d.Alert_type, d.Mode, d.Jumpchannel, d.Alert_times, d.Hot_wheat, d.Rx });
@@ -114,7 +108,7 @@ namespace CPS.Tests
             {
                 var main = Ui.StartMain();
                 Open(main, "快捷文本");
-                DataGridView dgv = Ctl<DataGridView>(main.frmquicktext, "dgv_quicktext");
+                DataGridView dgv = Ui.Field<DataGridView>(main.frmquicktext, "dgv_quicktext");
                 Click(main.frmquicktext, "btn_add_Click");
                 Click(main.frmquicktext, "btn_add_Click");
                 dgv.CurrentCell = dgv.Rows[1].Cells[1];
@@ -147,7 +141,7 @@ namespace CPS.Tests
                 var main = Ui.StartMain();
                 Open(main, "数字联系人");
                 FormConnect page = main.frmlinker;
-                DataGridView dgv = Ctl<DataGridView>(page, "dgv_linker");
+                DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_linker");
                 Click(page, "btn_add_Click");
                 Click(page, "btn_add_Click");
                 dgv.CurrentCell = dgv.Rows[1].Cells[1];
@@ -176,7 +170,7 @@ namespace CPS.Tests
                 var main = Ui.StartMain();
                 Open(main, "数字联系人");
                 FormConnect page = main.frmlinker;
-                DataGridView dgv = Ctl<DataGridView>(page, "dgv_linker");
+                DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_linker");
                 Click(page, "btn_add_Click");
                 Click(page, "btn_add_Click");
                 Ui.Messages.Clear();
@@ -202,7 +196,7 @@ namespace CPS.Tests
                 var main = Ui.StartMain();
                 Open(main, "数字联系人");
                 FormConnect page = main.frmlinker;
-                DataGridView dgv = Ctl<DataGridView>(page, "dgv_linker");
+                DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_linker");
                 Click(page, "btn_add_Click");
                 Click(page, "btn_add_Click");
                 Edit(dgv, 1, 1, "Base");
@@ -243,18 +237,18 @@ namespace CPS.Tests
                 TreeNode groups = tree.Nodes.Find("组呼", true)[0];
                 Assert.Equal(2, FormMain.dataApplication.listCallGroup.Count);
                 Assert.Same(FormMain.dataApplication.listCallGroup[1], page.dataCallGroup);
-                Ctl<TextBox>(page, "tb_callGroupname").Text = "Team";
+                Ui.Field<TextBox>(page, "tb_callGroupname").Text = "Team";
                 Ui.Call(page, "tb_callGroupname_Leave", null, EventArgs.Empty);
                 Assert.Equal("Team", groups.Nodes[1].Text);
                 Ui.Messages.Clear();
                 Ui.Call(page, "tb_callGroupname_Leave", null, EventArgs.Empty);
-                Ctl<TextBox>(page, "tb_callGroupname").Text = "组呼列表1";
+                Ui.Field<TextBox>(page, "tb_callGroupname").Text = "组呼列表1";
                 Ui.Call(page, "tb_callGroupname_Leave", null, EventArgs.Empty);
                 Assert.Equal(new[] { "名称已存在" }, Ui.Messages);
                 Assert.Equal("Team", page.dataCallGroup.CallGroupName);
                 Click(main, "btn_backest_Click");
                 Assert.Same(FormMain.dataApplication.listCallGroup[0], page.dataCallGroup);
-                Assert.Equal("联系人1", Ctl<DataGridView>(page, "dgv_member").Rows[0].Cells[1].Value);
+                Assert.Equal("联系人1", Ui.Field<DataGridView>(page, "dgv_member").Rows[0].Cells[1].Value);
                 Click(main, "btn_nextest_Click");
                 Click(page, "btn_add_Click");
                 Click(page, "btn_add_Click");
@@ -288,7 +282,7 @@ namespace CPS.Tests
                 var main = Ui.StartMain();
                 Open(main, "数字加密");
                 FormDigitalEncryption page = main.frmencry;
-                DataGridView dgv = Ctl<DataGridView>(page, "dgv_digitalEncry");
+                DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_digitalEncry");
                 Click(page, "btn_add_Click");
                 dgv.CurrentCell = dgv.Rows[1].Cells[2];
                 dgv.BeginEdit(true);
