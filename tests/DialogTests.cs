@@ -96,7 +96,7 @@ namespace CPS.Tests
                     main.Dispose();
                 });
             }
-            finally { socat.Kill(); }
+            finally { socat.Kill(); File.Delete("/dev/ttyUSB7"); } // killed socat leaves its link
         }
 
         [Fact]
