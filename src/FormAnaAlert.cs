@@ -19,7 +19,7 @@ namespace CPS
             
             cbb_JumpChannel.Items.Clear();
            
-            if (language == "Simplified Chinese")
+            if (language != "English")
             {
                 cbb_JumpChannel.Items.Add("当前信道");
             }

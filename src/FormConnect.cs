@@ -129,7 +129,7 @@ namespace CPS
         private void changeFormLanguage()
         {
 
-            if (language == "Simplified Chinese")
+            if (language != "English")
             {
 
                  呼叫类型.Items.Clear();
@@ -186,7 +186,7 @@ namespace CPS
                 string bufname = "";		
 
                 DataGridViewRow dgvRow = new DataGridViewRow();
-                if (language == "Simplified Chinese")
+                if (language != "English")
                 {
                     bufname_cn = removeAll(bufname_cn, FormMain.name);
                     bufname = bufname_cn[0];
@@ -279,7 +279,7 @@ namespace CPS
                 string bufname = "";
 
                 DataGridViewRow dgvRow = new DataGridViewRow();
-                if (language == "Simplified Chinese")
+                if (language != "English")
                 {
                     bufname_cn = removeAll(bufname_cn, FormMain.name);
                     bufname = bufname_cn[0];

@@ -214,7 +214,7 @@ namespace CPS
             frmscanlist.cbb_PriorChannel.Items.Clear();
             AnaChannelList = new List<DataChannelInfo>();
             DigChannelList = new List<DataChannelInfo>();
-            if (language == "Simplified Chinese")
+            if (language != "English")
             {
                 frmanaalert.cbb_JumpChannel.Items.Add("当前信道");
                 frmdigitalalert.cbb_JumpChannel.Items.Add("当前信道");
@@ -2144,7 +2144,7 @@ namespace CPS
                     while (flag)
                     {
 
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
 
 
@@ -2257,7 +2257,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
                             if (n2.Contains("区域" + ZTnumber))//判断当前列表在Nodes是否已存在
                             {
@@ -2373,7 +2373,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
 
 
@@ -2488,7 +2488,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
 
 
@@ -3308,7 +3308,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
                             if (n2.Contains("信道" + CTnumber))//判断当前列表在Nodes是否已存在
                             {
@@ -3420,7 +3420,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
                             if (n2.Contains("区域" + ZTnumber))//判断当前列表在Nodes是否已存在
                             {
@@ -3530,7 +3530,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
                             if (n2.Contains("扫描列表" + STnumber))//判断当前列表在Nodes是否已存在
                             {
@@ -3636,7 +3636,7 @@ namespace CPS
                     flag = true;
                     while (flag)
                     {
-                        if (language == "Simplified Chinese")
+                        if (language != "English")
                         {
 
 
@@ -3746,7 +3746,7 @@ namespace CPS
             tn164.Name = "快捷文本";
             TreeNode tn1631 = new TreeNode();
             tn1631.Name = "组呼列表1";
-            if (ln == "Simplified Chinese")
+            if (ln != "English")
             {
                 tn1.Text = "CPS";
                 tn10.Text = "对讲机信息";
