@@ -592,7 +592,7 @@ namespace CPS
             FormMain main = FormMain.frm;
 
             main.frmchannel.cbb_TxLinker.Items.Clear();
-            if (this.language == "Simplified Chinese")
+            if (this.language != "English")
             {
                 main.frmchannel.cbb_TxLinker.Items.Add("无");
             }
