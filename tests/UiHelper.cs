@@ -22,6 +22,13 @@ namespace CPS.Tests
         public static string FileAnswer = null;
         static readonly object gate = new object();
 
+        static Ui()
+        {
+            // Mono's file dialogs start in the folder kept here; a folder since removed makes them
+            // stop on an error box, so every run starts without it.
+            System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+        }
+
         public static void Run(Action body)
         {
             lock (gate)
@@ -73,7 +80,8 @@ namespace CPS.Tests
             }
             Field<ComboBox>(dialog, "fileNameComboBox").Text = FileAnswer;
             FileAnswer = null;
-            Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+            // posted, so a message box the dialog raises is answered by a later tick
+            f.BeginInvoke((Action)(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
         }
 
         /// <summary>Reads a private or public field of an object by name.</summary>
