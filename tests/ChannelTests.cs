@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CPS;
 using CPS.Data;
 using Xunit;
+using static CPS.Tests.Ui;
 
 namespace CPS.Tests
 {
@@ -36,11 +37,6 @@ namespace CPS.Tests
         static string L(string zh, string en)
         {
             return FormMain.GetLang() == "English" ? en : zh;
-        }
-
-        static void Click(FormMain main, string handler)
-        {
-            Ui.Call(main, handler, null, EventArgs.Empty);
         }
 
         [Fact]

@@ -5,41 +5,18 @@ using System.Windows.Forms;
 using CPS;
 using CPS.Data;
 using Xunit;
+using static CPS.Tests.Ui;
 
 namespace CPS.Tests
 {
     /// <summary>Digital services and emergency pages (jobs 12-17, 19, contacts and rx groups of 20).</summary>
     public class DigitalTests
     {
-        static string Temp(string ext)
-        {
-            return Path.Combine(Path.GetTempPath(), "cps-dg-" + Guid.NewGuid().ToString("N") + ext);
-        }
-
-        static void Click(object o, string handler)
-        {
-            Ui.Call(o, handler, null, EventArgs.Empty);
-        }
-
-        /// <summary>Double-clicks the tree node with this name.</summary>
-        static void Open(FormMain main, string node)
-        {
-            TreeView tree = Ui.Field<TreeView>(main, "treeView1");
-            tree.SelectedNode = tree.Nodes.Find(node, true)[0];
-            Ui.Call(main, "treeView1_NodeMouseDoubleClick", null, null);
-        }
-
         /// <summary>Closes the page, File > Save As, File > New, File > Open of the saved file.</summary>
         static void SaveNewOpen(FormMain main)
         {
             Click(main, "btn_close_Click");
-            string path = Temp(".xml");
-            Ui.FileAnswer = path;
-            Click(main, "mS_File_SaveAs_Click");
-            Ui.Answer = DialogResult.Yes;
-            Click(main, "mS_File_New_Click");
-            Ui.FileAnswer = path;
-            Click(main, "mS_File_Open_Click");
+            Ui.SaveNewOpen(main);
         }
 
         /// <summary>Types text into a grid cell as a user does: select it, edit, end the edit.</summary>
@@ -57,13 +34,13 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                Open(main, "DPMR设置");
+                OpenNode(main, "DPMR设置");
                 ComboBox[] cbbs = Ui.Field<ComboBox[]>(main.frmdpmp, "cbbs");
                 foreach (ComboBox c in cbbs) c.SelectedIndex = 1;
                 Ui.Field<TextBox>(main.frmdpmp, "tb_Modelname").Text = "Base";
                 Ui.Field<NumericUpDown>(main.frmdpmp, "nud_Modelid").Value = 1234;
                 SaveNewOpen(main);
-                Open(main, "DPMR设置");
+                OpenNode(main, "DPMR设置");
                 DataDPMR d = FormMain.dataApplication.dataDpmr;
                 Assert.Equal(Enumerable.Repeat(1, 15), cbbs.Select(c => c.SelectedIndex));
                 Assert.Equal(1, d.Reset);
@@ -83,11 +60,11 @@ namespace CPS.Tests
                 var main = Ui.StartMain();
                 FormMain.dataApplication.listChannel.Add(new DataChannelInfo { ChannelID = "D1", Channeltype = 1, Channel_Index = 1 });
                 main.FormMain_Load(main, null);
-                Open(main, "数字紧急报警");
+                OpenNode(main, "数字紧急报警");
                 Assert.Equal(new object[] { "当前信道", "D1" }, main.frmdigitalalert.cbb_JumpChannel.Items.Cast<object>());
                 foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel", "cbb_Alert_times", "cbb_Hot_wheat", "cbb_Rx" })
                     Ui.Field<ComboBox>(main.frmdigitalalert, c).SelectedIndex = 1;
-                Open(main, "模拟紧急报警");
+                OpenNode(main, "模拟紧急报警");
                 foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel" })
                     Ui.Field<ComboBox>(main.frmanaalert, c).SelectedIndex = 1;
                 SaveNewOpen(main);
@@ -107,7 +84,7 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                Open(main, "快捷文本");
+                OpenNode(main, "快捷文本");
                 DataGridView dgv = Ui.Field<DataGridView>(main.frmquicktext, "dgv_quicktext");
                 Click(main.frmquicktext, "btn_add_Click");
                 Click(main.frmquicktext, "btn_add_Click");
@@ -118,7 +95,7 @@ namespace CPS.Tests
                 Click(main.frmquicktext, "btn_delet_Click");
                 SaveNewOpen(main);
                 Assert.Equal(new[] { "On my way", "" }, FormMain.dataApplication.dataQuickTXT.Select(q => q.QuickTxt));
-                Open(main, "快捷文本");
+                OpenNode(main, "快捷文本");
                 Assert.Equal("On my way", dgv.Rows[0].Cells[1].Value);
                 Click(main.frmquicktext, "btn_delet_Click");
                 Ui.Messages.Clear();
@@ -139,7 +116,7 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                Open(main, "数字联系人");
+                OpenNode(main, "数字联系人");
                 FormConnect page = main.frmlinker;
                 DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_linker");
                 Click(page, "btn_add_Click");
@@ -168,7 +145,7 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                Open(main, "数字联系人");
+                OpenNode(main, "数字联系人");
                 FormConnect page = main.frmlinker;
                 DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_linker");
                 Click(page, "btn_add_Click");
@@ -194,7 +171,7 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                Open(main, "数字联系人");
+                OpenNode(main, "数字联系人");
                 FormConnect page = main.frmlinker;
                 DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_linker");
                 Click(page, "btn_add_Click");
@@ -229,7 +206,7 @@ namespace CPS.Tests
             {
                 var main = Ui.StartMain();
                 FormMain.dataApplication.listContacter.Add(new DataContacter { Linker_name = "G2", Linker_ID = "0000002", Contact_Index = 1 });
-                Open(main, "组呼列表1");
+                OpenNode(main, "组呼列表1");
                 FormCallGroup page = main.frmcallgroup;
                 Click(page, "btn_add_Click");
                 Click(main, "btn_add_Click");
@@ -280,7 +257,7 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                Open(main, "数字加密");
+                OpenNode(main, "数字加密");
                 FormDigitalEncryption page = main.frmencry;
                 DataGridView dgv = Ui.Field<DataGridView>(page, "dgv_digitalEncry");
                 Click(page, "btn_add_Click");
@@ -298,7 +275,7 @@ namespace CPS.Tests
                 Edit(dgv, 0, 1, "数字密钥 01");
                 Assert.Empty(Ui.Messages);
                 SaveNewOpen(main);
-                Open(main, "数字加密");
+                OpenNode(main, "数字加密");
                 Assert.Equal(new[] { "数字密钥 01", "数字密钥 02" }, FormMain.dataApplication.dataDigitalEncryption.Select(k => k.Name));
                 Assert.Equal(0xBEEF, FormMain.dataApplication.dataDigitalEncryption[1].Word);
                 Assert.Equal("BEEF", dgv.Rows[1].Cells[2].Value);

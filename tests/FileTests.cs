@@ -4,22 +4,13 @@ using System.Windows.Forms;
 using CPS;
 using CPS.Data;
 using Xunit;
+using static CPS.Tests.Ui;
 
 namespace CPS.Tests
 {
     /// <summary>Codeplug files (new, open, save), zones, scan lists and the channel CSV.</summary>
     public class FileTests
     {
-        static string Temp(string ext)
-        {
-            return Path.Combine(Path.GetTempPath(), "cps-" + Guid.NewGuid().ToString("N") + ext);
-        }
-
-        static void Click(FormMain main, string handler)
-        {
-            Ui.Call(main, handler, null, EventArgs.Empty);
-        }
-
         static void OpenNode(FormMain main, TreeNode node)
         {
             TreeView tree = Ui.Field<TreeView>(main, "treeView1");

@@ -104,6 +104,38 @@ namespace CPS.Tests
             return m.Invoke(o, args);
         }
 
+        /// <summary>Calls a handler with no sender and empty event arguments, as a click does.</summary>
+        public static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>A new file name in the temporary folder.</summary>
+        public static string Temp(string ext)
+        {
+            return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cps-" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        /// <summary>Double-clicks the tree node with this name.</summary>
+        public static void OpenNode(FormMain main, string name)
+        {
+            TreeView tree = Field<TreeView>(main, "treeView1");
+            tree.SelectedNode = tree.Nodes.Find(name, true)[0];
+            Call(main, "treeView1_NodeMouseDoubleClick", null, null);
+        }
+
+        /// <summary>File > Save As, File > New, File > Open of the saved file.</summary>
+        public static void SaveNewOpen(FormMain main)
+        {
+            string path = Temp(".xml");
+            FileAnswer = path;
+            Click(main, "mS_File_SaveAs_Click");
+            Answer = DialogResult.Yes;
+            Click(main, "mS_File_New_Click");
+            FileAnswer = path;
+            Click(main, "mS_File_Open_Click");
+        }
+
         /// <summary>Builds the main window the way Program does, in the language given.</summary>
         public static FormMain StartMain(string lang = "Simplified Chinese")
         {
