@@ -255,7 +255,7 @@ namespace CPS
                         Ch_List[i - 1].Cepstrum = int.Parse(arry[index++]);
                         Ch_List[i - 1].EscapeNet = int.Parse(arry[index++]);
                         Ch_List[i - 1].Txban = int.Parse(arry[index++]);
-                        Ch_List[i - 1].RxFreq = string.Format("{0:F6}", float.Parse(arry[index++]));
+                        Ch_List[i - 1].RxFreq = string.Format("{0:F6}", double.Parse(arry[index++]));
                         if (arry[index][0] != 'D' && arry[index] != "Off")
                         {
                             Ch_List[i - 1].RxCtsDcs = string.Format("{0:F1}", float.Parse(arry[index]));
@@ -275,7 +275,7 @@ namespace CPS
                         }
                         index++;
                         Ch_List[i - 1].Rxcolor = int.Parse(arry[index++]);
-                        Ch_List[i - 1].TxFreq = string.Format("{0:F6}", float.Parse(arry[index++]));
+                        Ch_List[i - 1].TxFreq = string.Format("{0:F6}", double.Parse(arry[index++]));
                         if (arry[index][0] != 'D' && arry[index] != "Off")
                         {
                             Ch_List[i - 1].TxCtsDcs = string.Format("{0:F1}", float.Parse(arry[index]));

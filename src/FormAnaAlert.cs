@@ -79,9 +79,9 @@ namespace CPS
                 }
             bufForDat.Alerthold = appdata.dataAnalert.Alerthold;
 
-                if (appdata.dataAnalert.Jumpchannel > appdata.listChannel.Count - 1)
+                if (appdata.dataAnalert.Jumpchannel > cbb_JumpChannel.Items.Count - 1)
                 {
-                    appdata.dataAnalert.Jumpchannel =appdata.listChannel.Count;
+                    appdata.dataAnalert.Jumpchannel = 0;
                 }
             bufForDat.Jumpchannel = appdata.dataAnalert.Jumpchannel;
         }

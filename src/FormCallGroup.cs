@@ -24,6 +24,7 @@ namespace CPS
             // FormCallGroup 必须创建这两个dgv的初始行
             initialization_form();
             loadForm(data, data1);
+            bingDingTheControls();
         }
 
         // 当track和edit的时候会创建新的dacall对象，那么batChange就需要用update进行绑定，否则绑定的是原先对象的地址
@@ -91,7 +92,6 @@ namespace CPS
         public void FormCallGroup_Load(object sender, EventArgs e)
         {
             // 窗体载入时让焦点自动离开文本框tb_callGroupName
-            bingDingTheControls();
             this.ActiveControl = lb_ClearFocus;
 
             // 使用别的控件定位RowStateChanged改变后dgv_current的颜色可能会有一瞬间的高对比度 foreColor还会闪白字

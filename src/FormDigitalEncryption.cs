@@ -206,7 +206,8 @@ namespace CPS
 
         private void dgv_digitalEncry_MouseLeave(object sender, EventArgs e)
         {
-            dgv_digitalEncry.EndEdit();
+            if (!dgv_digitalEncry.ClientRectangle.Contains(dgv_digitalEncry.PointToClient(Control.MousePosition)))//编辑框出现在指针下时不算离开
+                dgv_digitalEncry.EndEdit();
         }
         private void dgv_digitalEncry_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {

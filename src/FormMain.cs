@@ -181,6 +181,7 @@ namespace CPS
             this.tabControl1.SelectedIndexChanged -= new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             this.tabControl1.TabPages.Clear();
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            tabControl1_Selected(this, null);
             treeView1.Nodes.Clear();
             productTreeView(language);
 
@@ -201,6 +202,7 @@ namespace CPS
                 if (language == "English")
                 {
                     dataApplication.listContacter[0].Linker_name = "Contact 1";
+                    name[0] = "Contact 1";
                 }
                 first = false;
             }
@@ -500,10 +502,10 @@ namespace CPS
             if (dlgOpen.ShowDialog() == DialogResult.OK)//打开选择的文件
             {
                 string tempFilePath = dlgOpen.FileName;//获取打开的文件地址
-                filePath = tempFilePath;//获取文件地址并赋给filePath
                 FileTools data = new FileTools();  //定义一个FileTools对象
                 if (data.read(tempFilePath, dataApplication))//若打开文件成功，则显示打开成功
                 {
+                    filePath = tempFilePath;//获取文件地址并赋给filePath
                     if (language == "Simplified Chinese")
                     {
                         MessageBox.Show("读取文件成功");
@@ -546,6 +548,7 @@ namespace CPS
         /// <param name="e"></param>
         private void mS_File_Save_Click(object sender, EventArgs e)
         {
+            this.ActiveControl = label1;
             if (filePath != null)//若路径不为空则保存数据
             {
                 Stream stream = new FileStream(filePath, FileMode.OpenOrCreate);//若文件不存在，则创建文件
@@ -597,6 +600,7 @@ namespace CPS
         /// <param name="e"></param>
         private void mS_File_SaveAs_Click(object sender, EventArgs e)
         {
+            this.ActiveControl = label1;
             #region 另存非保存过的文件
             Stream stream = null;//创建一个流对象，初始值为空
             SaveFileDialog dlgSave = new SaveFileDialog();//打开另存文件对话框，输入文件名，选择保存地址
@@ -715,6 +719,8 @@ namespace CPS
         /// <param name="e"></param>
         private void mS_Edit_ChannelInfo_Click(object sender, EventArgs e)
         {
+            treeView1.SelectedNode = treeView1.Nodes[0].Nodes[1].Nodes[0];//同树节点 信道>信道1
+            treeView1_NodeMouseDoubleClick(treeView1, null);
         }
         /// <summary>
         /// 编辑>系统信息
@@ -775,6 +781,7 @@ namespace CPS
                 comthread.portName = portName;
                 comthread.ShowDialog();
                 portName = comthread.portName;
+                comthread.Dispose();
             }
             else
             {
@@ -837,7 +844,7 @@ namespace CPS
                     File_read_data_process();
                     FormMain_Load(this, null);
                 }
-            
+                comthread.Dispose();
             }
             else
             {
@@ -1205,6 +1212,7 @@ namespace CPS
                     {
                         MessageBox.Show("Failed!");
                     }
+                    dataApplication.listCallGroup = new List<DataCallGroup>(temp);
                 }
             }
             #endregion
@@ -2592,6 +2600,7 @@ namespace CPS
             {
                 tabControl1.SelectedTab.Parent = null;
             }
+            tabControl1_Selected(this, null);
         }
 
         private void btn_delet_Click(object sender, EventArgs e)
@@ -2936,15 +2945,13 @@ namespace CPS
             {
                 dataApplication.listChannel[k].Channel_Index = k;
             }
+            foreach (DataScanlist s in dataApplication.listScan)//每个扫描列表的优先信道仍指向原信道，删除的信道改为无
+                s.Prior_Channel = s.Prior_Channel == i + 1 ? 0 : s.Prior_Channel > i + 1 ? s.Prior_Channel - 1 : s.Prior_Channel;
             if (frmscanlist.cbb_PriorChannel.SelectedIndex == i + 1)
             {
                 frmscanlist.cbb_PriorChannel.SelectedIndex = 0;
             }
-            else if (frmscanlist.cbb_PriorChannel.SelectedIndex > i + 1)
-            {
-                frmscanlist.cbb_PriorChannel.SelectedIndex = frmscanlist.cbb_PriorChannel.SelectedIndex - 1;
-            }
-            frmscanlist.cbb_PriorChannel.Items.RemoveAt(i + 1);
+            frmscanlist.cbb_PriorChannel.Items.RemoveAt(i + 1);//其后的选项随之前移
             
             if (!(i < dataApplication.listChannel.Count))
             {
@@ -3557,7 +3564,7 @@ namespace CPS
                         }
                         else if (language == "English")
                         {
-                            if (n2.Contains("Scan" + STnumber ))//判断当前列表在Nodes是否已存在
+                            if (n2.Contains("Scan " + STnumber))//判断当前列表在Nodes是否已存在
                             {
                                 exist = true;
                             }

@@ -51,7 +51,7 @@ namespace CPS
 
         private void saveData()
         {
-            this.systemInfoDat.Wr_password = bufForDat.Wr_password;
+            this.systemInfoDat.NewPassword = bufForDat.Wr_password;
         }
 
         private void btn_OK_Click(object sender, EventArgs e)

@@ -157,7 +157,9 @@ namespace CPS
             string digits = new string(tb_NewPassword.Text.Where(c => c >= '0' && c <= '9').ToArray());
             if (digits != tb_NewPassword.Text)
             {
+                int caret = tb_NewPassword.SelectionStart - (tb_NewPassword.Text.Length - digits.Length);
                 tb_NewPassword.Text = digits;
+                tb_NewPassword.SelectionStart = Math.Max(caret, 0);
                 return;
             }
             if (!Initflg)
@@ -171,12 +173,13 @@ namespace CPS
             appdata.dataSysInfor.Startdisplay2 = tb_Startdisplay2.Text;
         }
         /// <summary>
-        /// 编程密码：由FormPassword设置Wr_password
+        /// 编程密码：由FormPassword设置读写频密码NewPassword
         /// </summary>
         private void btn_Password_Click(object sender, EventArgs e)
         {
             FormPassword password = new FormPassword(appdata.dataSysInfor);
             password.ShowDialog();
+            loadData2();
         }
     }
 }

@@ -81,6 +81,20 @@ namespace CPS.Tests
         }
 
         [Fact]
+        public void EditChannelInfoOpensTheFirstChannelPage()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Click(main, "mS_Edit_ChannelInfo_Click");
+                TabControl tabs = Ui.Field<TabControl>(main, "tabControl1");
+                Assert.Same(main.frmchannel, tabs.SelectedTab.Controls[0]);
+                Assert.Same(FormMain.dataApplication.listChannel[0], FormChannel.channelInforData);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
         public void AddMovesAndDeleteThroughTheButtons()
         {
             Ui.Run(() =>

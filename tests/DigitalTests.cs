@@ -74,6 +74,9 @@ namespace CPS.Tests
                 Assert.Equal(new[] { 1, 1, 1 }, new[] { a.Alerttype, a.Jumpchannel, a.Alerthold });
                 Assert.Equal(1, main.frmdigitalalert.cbb_JumpChannel.SelectedIndex);
                 Assert.Equal(1, main.frmanaalert.cbb_JumpChannel.SelectedIndex);
+                a.Jumpchannel = 2;
+                SaveNewOpen(main);
+                Assert.Equal(0, FormMain.dataApplication.dataAnalert.Jumpchannel);
                 main.Dispose();
             });
         }
@@ -166,6 +169,24 @@ namespace CPS.Tests
         }
 
         [Fact]
+        public void EnglishContactNamesStayUnique()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain("English");
+                OpenNode(main, "数字联系人");
+                DataGridView dgv = Ui.Field<DataGridView>(main.frmlinker, "dgv_linker");
+                Click(main.frmlinker, "btn_add_Click");
+                string second = FormMain.dataApplication.listContacter[1].Linker_name;
+                Edit(dgv, 1, 1, "Contact 1");
+                Assert.Equal(new[] { "Contact 1", second }, FormMain.dataApplication.listContacter.Select(c => c.Linker_name));
+                Edit(dgv, 1, 1, "Contact1");
+                Assert.Equal(new[] { "Contact 1", "Contact1" }, FormMain.dataApplication.listContacter.Select(c => c.Linker_name));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
         public void ContactCsvExportThenImportGivesTheSameContacts()
         {
             Ui.Run(() =>
@@ -247,6 +268,14 @@ namespace CPS.Tests
                 Assert.Equal(new[] { "组呼列表1", "Team" }, lists.Select(g => g.CallGroupName));
                 Assert.Same(FormMain.dataApplication.listContacter[1], lists[1].contactInCG[1]);
                 Assert.Same(lists[1], FormMain.dataApplication.listChannel[0].Callgrouplist);
+                File.WriteAllText(path, "header\nX,notanumber\n");
+                Ui.FileAnswer = path;
+                Click(main, "ms_Import_CallGroup_Click");
+                Assert.Equal(new[] { "组呼列表1", "Team" }, FormMain.dataApplication.listCallGroup.Select(g => g.CallGroupName));
+                OpenNode(main, "组呼列表1");
+                Click(main, "btn_close_Click");
+                OpenNode(main, "组呼列表1");
+                Assert.Equal("组呼列表1", Ui.Field<TextBox>(page = main.frmcallgroup, "tb_callGroupname").Text);
                 main.Dispose();
             });
         }
@@ -263,8 +292,14 @@ namespace CPS.Tests
                 Click(page, "btn_add_Click");
                 dgv.CurrentCell = dgv.Rows[1].Cells[2];
                 dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "BE";
+                Cursor.Position = dgv.PointToScreen(new System.Drawing.Point(dgv.Width / 2, dgv.Height / 2));
+                Ui.Call(page, "dgv_digitalEncry_MouseLeave", dgv, EventArgs.Empty);
+                Assert.True(dgv.IsCurrentCellInEditMode);
                 dgv.EditingControl.Text = "BEEF";
-                dgv.EndEdit();
+                Cursor.Position = dgv.PointToScreen(new System.Drawing.Point(dgv.Width + 20, dgv.Height + 20));
+                Ui.Call(page, "dgv_digitalEncry_MouseLeave", dgv, EventArgs.Empty);
+                Assert.False(dgv.IsCurrentCellInEditMode);
                 dgv.CurrentCell = dgv.Rows[1].Cells[1];
                 dgv.BeginEdit(true);
                 dgv.EditingControl.Text = FormMain.dataApplication.dataDigitalEncryption[0].Name;

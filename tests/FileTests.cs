@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CPS;
 using CPS.Data;
@@ -62,12 +63,20 @@ namespace CPS.Tests
             Ui.Run(() =>
             {
                 var main = Ui.StartMain();
-                string path = Temp(".xml");
-                File.WriteAllText(path, "<other/>");
+                string good = Temp(".xml"), path = Temp(".xml");
+                Ui.FileAnswer = good;
+                Click(main, "mS_File_SaveAs_Click");
+                FormMain.dataApplication.listChannel[0].RxFreq = "433.000000";
+                File.WriteAllText(path, "not a codeplug");
                 Ui.Messages.Clear();
                 Ui.FileAnswer = path;
                 Click(main, "mS_File_Open_Click");
                 Assert.Contains("读取文件失败！", Ui.Messages);
+                Assert.Equal("433.000000", FormMain.dataApplication.listChannel[0].RxFreq);
+                File.WriteAllText(path, "<other/>");
+                Click(main, "mS_File_Save_Click");
+                Assert.Equal("<other/>", File.ReadAllText(path));
+                Assert.Contains("433.000000", File.ReadAllText(good));
                 Assert.False(new FileTools().read(Temp(".xml"), new DataApplication()));
                 main.Dispose();
             });
@@ -128,7 +137,7 @@ namespace CPS.Tests
             {
                 var main = Ui.StartMain();
                 DataApplication d = FormMain.dataApplication;
-                d.listChannel[0].TxFreq = "433.125000";
+                d.listChannel[0].TxFreq = "446.006250";
                 d.listChannel[0].RxCtsDcs = "67.0";
                 d.listChannel.Add(new DataChannelInfo { ChannelID = "Two", Channeltype = 1, Rxcolor = 3, TxContacter = d.listContacter[0] });
                 string path = Temp(".csv");
@@ -140,7 +149,7 @@ namespace CPS.Tests
                 Click(main, "ms_Import_Channel_Click");
                 d = FormMain.dataApplication;
                 Assert.Equal(2, d.listChannel.Count);
-                Assert.Equal("433.125000", d.listChannel[0].TxFreq);
+                Assert.Equal("446.006250", d.listChannel[0].TxFreq);
                 Assert.Equal("67.0", d.listChannel[0].RxCtsDcs);
                 Assert.Equal("Two", d.listChannel[1].ChannelID);
                 Assert.Equal(3, d.listChannel[1].Rxcolor);
@@ -148,6 +157,96 @@ namespace CPS.Tests
                 File.WriteAllText(path, "header\nname,notanumber\n");
                 Assert.False(new FileCSVTool().Channel_ReadCsv(path, d));
                 Assert.Equal(2, d.listChannel.Count);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void SaveTakesWhatIsStillBeingEdited()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Ui.OpenNode(main, "信道1");
+                TextBox rx = (TextBox)main.frmchannel.Controls["tb_RxFreq"];
+                rx.Focus();
+                rx.Text = "150.25";
+                string path = Temp(".xml");
+                Ui.FileAnswer = path;
+                Click(main, "mS_File_SaveAs_Click");
+                Ui.OpenNode(main, "按键");
+                DataGridView keys = Ui.Field<DataGridView>(main.frmkey, "dgv_key");
+                keys.Focus();
+                keys.CurrentCell = keys.Rows[0].Cells[1];
+                keys.BeginEdit(true);
+                ((ComboBox)keys.EditingControl).SelectedIndex = 4;
+                Click(main, "mS_File_Save_Click");
+                Assert.True(new FileTools().read(path, FormMain.dataApplication));
+                Assert.Equal("150.250000", FormMain.dataApplication.listChannel[0].RxFreq);
+                Assert.Equal(4, FormMain.dataApplication.dataKey.Sb1_s);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void EnglishScanListsKeepTheirOwnNamesAfterOpen()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain("English");
+                Ui.OpenNode(main, "扫描列表1");
+                Click(main, "btn_add_Click");
+                Click(main, "btn_add_Click");
+                Ui.SaveNewOpen(main);
+                Assert.Equal(new[] { "Scan 1", "Scan 2", "Scan 3" }, FormMain.dataApplication.listScan.Select(s => s.ScanlistName));
+                Ui.OpenNode(main, "扫描列表2");
+                Click(main, "btn_delet_Click");
+                Assert.Equal(new[] { "Scan 1", "Scan 3" }, FormMain.dataApplication.listScan.Select(s => s.ScanlistName));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void TabButtonsHideWhenNoPageIsOpen()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Button add = Ui.Field<Button>(main, "btn_add");
+                Ui.OpenNode(main, "信道1");
+                Assert.True(add.Visible);
+                Click(main, "btn_close_Click");
+                Assert.False(add.Visible);
+                Ui.OpenNode(main, "区域1");
+                Ui.Answer = DialogResult.Yes;
+                Click(main, "mS_File_New_Click");
+                Assert.False(add.Visible);
+                Assert.False(Ui.Field<Button>(main, "btn_close").Visible);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void DeletingAChannelKeepsEveryScanListOnItsPriorityChannel()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                Ui.OpenNode(main, "信道1");
+                Click(main, "btn_add_Click");
+                Click(main, "btn_add_Click");
+                Ui.OpenNode(main, "扫描列表1");
+                Click(main, "btn_add_Click");
+                Click(main, "btn_add_Click");
+                for (int i = 2; i >= 0; i--)
+                {
+                    main.frmscanlist.cbb_PriorChannel.SelectedIndex = 3 - i;
+                    if (i > 0) Click(main, "btn_back_Click");
+                }
+                Ui.OpenNode(main, "信道1");
+                Click(main, "btn_delet_Click");
+                Assert.Equal(new[] { 2, 1, 0 }, FormMain.dataApplication.listScan.Select(s => s.Prior_Channel));
+                Assert.Equal(2, main.frmscanlist.cbb_PriorChannel.SelectedIndex);
                 main.Dispose();
             });
         }

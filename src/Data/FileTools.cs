@@ -656,6 +656,7 @@ namespace CPS.Data
 		public bool read(string path, DataApplication dat)
 		{
 			DataApplication xmlData = new DataApplication();
+			XmlReader xRead = null;
 			try
 			{
 				int nowChannel = 0;
@@ -666,7 +667,7 @@ namespace CPS.Data
 				int nowEncryption = 0;
 				int nowInLinker = 0;
 				bool yn = false;//判断是否有AT元素
-				XmlReader xRead = XmlReader.Create(path);
+				xRead = XmlReader.Create(path);
 				while (xRead.Read()) 
 				{
 					switch (xRead.Name)
@@ -1068,6 +1069,7 @@ namespace CPS.Data
 				}
 			}
 			catch  {
+				if (xRead != null) xRead.Close();
 				return false;
 			}
 		}
