@@ -235,6 +235,12 @@ namespace CPS
                     {
                         int index = 0;
                         Ch_List.Add(new DataChannelInfo());
+                        if (i - 1 < count)//文件中没有压扩、加扰、数字加密三项，保留原信道的设置
+                        {
+                            Ch_List[i - 1].Compandor = data[i - 1].Compandor;
+                            Ch_List[i - 1].Scramble = data[i - 1].Scramble;
+                            Ch_List[i - 1].DigEncry = data[i - 1].DigEncry;
+                        }
                         Ch_List[i - 1].ChannelID = arry[index++];
                         Ch_List[i - 1].Channeltype = int.Parse(arry[index++]);
                         Ch_List[i - 1].Mixmode = int.Parse(arry[index++]);
@@ -426,6 +432,7 @@ namespace CPS
         public bool CallGroup_ReadCsv(string s, List<DataCallGroup> data)
         {
             int i = 0;
+            List<DataCallGroup> old = new List<DataCallGroup>(data);
             data.Clear();
             int count = data.Count;
 
@@ -465,6 +472,8 @@ namespace CPS
                 {
                     sr.Close();
                 }
+                data.Clear();
+                data.AddRange(old);
                 MessageBox.Show(e.Message);
                 return false;
             }

@@ -151,7 +151,7 @@ namespace CPS
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
             }
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(FormMain));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FormAnaAlert));
             foreach (Control menu in this.Controls)
             {
                 resources.ApplyResources(menu, menu.Name);

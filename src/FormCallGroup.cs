@@ -206,6 +206,7 @@ namespace CPS
             if (dgv_member.CurrentCell != null && dgv_member.CurrentCell.Value != null && dataCallGroup.contactInCG.Count>0)
             {
                 int currentNum = dgv_member.CurrentCell.RowIndex;
+                Data.DataContacter moved = dataCallGroup.contactInCG[currentNum];
                 // 添加可用联系人
                 usable_linker.Add(dataCallGroup.contactInCG[dgv_member.CurrentCell.RowIndex]);
                 // 移除联系人
@@ -230,7 +231,7 @@ namespace CPS
                     dgv_member.CurrentCell.Selected = true;
                 }
                 // 默认选中新增的浮动框
-                dgv_available.CurrentCell = dgv_available.Rows[usable_linker.Count - 1].Cells[0];
+                dgv_available.CurrentCell = dgv_available.Rows[usable_linker.IndexOf(moved)].Cells[0];
                 dgv_available.CurrentCell.Selected = true;
                 // add按钮的使能
                 btn_add.Enabled = true;
@@ -380,7 +381,7 @@ namespace CPS
             Data.DataContacter contacttemp = new Data.DataContacter();
             if (dgv_member.CurrentCell != null)
             {
-                if (currentNum > 0)
+                if (currentNum > 0 && currentNum < dataCallGroup.contactInCG.Count)
                 {
                     contacttemp = dataCallGroup.contactInCG[currentNum];
                     dataCallGroup.contactInCG[currentNum] = dataCallGroup.contactInCG[currentNum - 1];
@@ -435,7 +436,7 @@ namespace CPS
             Encoding chCode = Encoding.GetEncoding("gb2312");  // 外部定义，所以只能保留其字母
             Byte[] bytes = chCode.GetBytes(tb_callGroupname.Text);
 
-            if (bytes.Length >= 16)
+            if (bytes.Length >= 16 && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }

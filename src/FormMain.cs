@@ -126,8 +126,8 @@ namespace CPS
                 reg = Registry.CurrentUser.OpenSubKey("SoftWare\\Microsoft\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers",true);
                 //如果键为空
                 if (reg == null) 
-                    //那么在本机下创建该键 
-                    reg = Registry.LocalMachine.CreateSubKey("SoftWare\\Microsoft\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers"); 
+                    //那么在当前用户下创建该键 
+                    reg = Registry.CurrentUser.CreateSubKey("SoftWare\\Microsoft\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers"); 
                 //如果当前程序路径没有被设置兼容模式那么重启应用程序 
                 if (reg.GetValue(regPath) ==null) 
                 { 
@@ -1212,7 +1212,6 @@ namespace CPS
                     {
                         MessageBox.Show("Failed!");
                     }
-                    dataApplication.listCallGroup = new List<DataCallGroup>(temp);
                 }
             }
             #endregion
@@ -3588,7 +3587,10 @@ namespace CPS
                             }
                         }
                     }
-                    dataApplication.listScan[number].ScanlistName = NewNodetext;
+                    if (dataApplication.listScan[number].ScanlistName == "")
+                    {
+                        dataApplication.listScan[number].ScanlistName = NewNodetext;
+                    }
                     TreeNode tmp3 = new TreeNode();
                     tmp3.Name = NewNodename;
                     tmp3.Text = dataApplication.listScan[number].ScanlistName;

@@ -45,7 +45,7 @@ namespace CPS
 
         public void changetext(string s)
         {
-            this.tB_Pwd.Text = "111111";
+            this.tB_Pwd.Text = s;
         }
 
 

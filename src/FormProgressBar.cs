@@ -276,7 +276,7 @@ namespace CPS
             {
                 switch(wF.state)
                 {
-                    case STATE.STATE_READ_LINKERX:
+                    case STATE.STATE_WRITE_LINKERX:
                     case STATE.STATE_WRITE_START:
                     case STATE.STATE_WRITE_ZONE:
                     case STATE.STATE_WRITE_SYSTEM:
@@ -311,7 +311,6 @@ namespace CPS
                     case STATE.STATE_WRITE_ELIMINATE:
                     case STATE.STATE_WRITE_SP:
                     case STATE.STATE_WRITE_CHANNELM:
-                    case STATE.STATE_WRITE_LINKERX:
                     case STATE.STATE_WRITE_LINKERM:
                     case STATE.STATE_WRITE_RADIO:
 

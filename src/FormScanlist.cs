@@ -94,9 +94,9 @@ namespace CPS
 
             cbb_PriorChannel.SelectedIndex = datascanlist.Prior_Channel;
             cbb_Scan_mode.SelectedIndex = datascanlist.Scan_mode;
-            cbb_flyback.SelectedIndex = cbb_flyback.Items.IndexOf(datascanlist.Flyback.ToString("0.0"));;
-            cbb_Scan_recovery.SelectedIndex = cbb_Scan_recovery.Items.IndexOf(datascanlist.Recovery.ToString("0.0"));
-            cbb_stop.SelectedIndex = cbb_stop.Items.IndexOf(datascanlist.Stop.ToString("0.0")); ;
+            cbb_flyback.SelectedIndex = cbb_flyback.Items.IndexOf(datascanlist.Flyback.ToString("0.0", provider));;
+            cbb_Scan_recovery.SelectedIndex = cbb_Scan_recovery.Items.IndexOf(datascanlist.Recovery.ToString("0.0", provider));
+            cbb_stop.SelectedIndex = cbb_stop.Items.IndexOf(datascanlist.Stop.ToString("0.0", provider)); ;
             tb_scanname.Text = datascanlist.ScanlistName;
 
         }
@@ -366,6 +366,7 @@ namespace CPS
             if (dgv_member.CurrentCell != null && datascanlist.ChannelInScan.Count > 0)
             {
                 int Current = dgv_member.CurrentCell.RowIndex;
+                DataChannelInfo moved = datascanlist.ChannelInScan[Current];
                 usable_channel.Add(datascanlist.ChannelInScan[dgv_member.CurrentCell.RowIndex]);
 
                 usable_channel[usable_channel.Count - 1] = datascanlist.ChannelInScan[dgv_member.CurrentCell.RowIndex];
@@ -391,7 +392,7 @@ namespace CPS
                 
                 #endregion
                 #region dgv_available中数据添加后选中对应的行数
-                dgv_available.CurrentCell = dgv_available.Rows[usable_channel.Count - 1].Cells[0];
+                dgv_available.CurrentCell = dgv_available.Rows[usable_channel.IndexOf(moved)].Cells[0];
                 dgv_available.CurrentCell.Selected = true;
                 btn_add.Enabled = true;
 
@@ -719,7 +720,7 @@ namespace CPS
         /// </summary>
         private void dgv_member_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_member.CurrentCell.Value == null)
+            if (dgv_member.CurrentCell == null || dgv_member.CurrentCell.Value == null)
             {
                 return;
             }
@@ -738,11 +739,11 @@ namespace CPS
         /// </summary>
         private void FormScanlist_Enter(object sender, EventArgs e)
         {
-            if (dgv_available.CurrentCell.Value == null)
+            if (dgv_available.CurrentCell == null || dgv_available.CurrentCell.Value == null)
             {
                 dgv_available.ClearSelection();
             }
-            if (dgv_member.CurrentCell.Value == null)
+            if (dgv_member.CurrentCell == null || dgv_member.CurrentCell.Value == null)
             {
                 dgv_member.ClearSelection();
             }

@@ -308,6 +308,7 @@ namespace CPS
             if (dgv_member.CurrentCell != null && dataZone.ChannelInZone.Count > 0)
             {
                 actual_index = dgv_member.CurrentCell.RowIndex;
+                DataChannelInfo moved = dataZone.ChannelInZone[actual_index];
 
                 usable_channel.Add(dataZone.ChannelInZone[dgv_member.CurrentCell.RowIndex]);
                 dataZone.ChannelInZone.RemoveAt(dgv_member.CurrentCell.RowIndex);
@@ -326,7 +327,7 @@ namespace CPS
                 {
                     dgv_member.CurrentCell.Selected = true;
                 }
-                dgv_available.CurrentCell = dgv_available.Rows[usable_channel.Count - 1].Cells[0];
+                dgv_available.CurrentCell = dgv_available.Rows[usable_channel.IndexOf(moved)].Cells[0];
                 dgv_available.CurrentCell.Selected = true;
                 btn_add.Enabled = true;
                 if (dataZone.ChannelInZone.Count == 0)
@@ -491,7 +492,7 @@ namespace CPS
 
         private void dgv_member_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_member.CurrentCell.Value == null)
+            if (dgv_member.CurrentCell == null || dgv_member.CurrentCell.Value == null)
             {
                 return;
             }
@@ -517,11 +518,11 @@ namespace CPS
 
         private void FormZone_Enter(object sender, EventArgs e)
         {
-            if (dgv_available.CurrentCell.Value == null)
+            if (dgv_available.CurrentCell == null || dgv_available.CurrentCell.Value == null)
             {
                 dgv_available.ClearSelection();
             }
-            if (dgv_member.CurrentCell.Value == null)
+            if (dgv_member.CurrentCell == null || dgv_member.CurrentCell.Value == null)
             {
                 dgv_member.ClearSelection();
             }
@@ -529,7 +530,7 @@ namespace CPS
 
         private void dgv_available_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_available.CurrentCell.Value == null)
+            if (dgv_available.CurrentCell == null || dgv_available.CurrentCell.Value == null)
             {
             }
         }

@@ -77,6 +77,8 @@ namespace CPS.Tests
                 a.Jumpchannel = 2;
                 SaveNewOpen(main);
                 Assert.Equal(0, FormMain.dataApplication.dataAnalert.Jumpchannel);
+                main.frmanaalert.changelanguage("English");
+                Assert.Equal("Alarm Type", Ui.Field<Label>(main.frmanaalert, "label1").Text);
                 main.Dispose();
             });
         }
@@ -250,6 +252,13 @@ namespace CPS.Tests
                 Click(main, "btn_nextest_Click");
                 Click(page, "btn_add_Click");
                 Click(page, "btn_add_Click");
+                DataGridView members = Ui.Field<DataGridView>(page, "dgv_member");
+                members.CurrentCell = members.Rows[1].Cells[1];
+                Ui.Call(page, "dgv_member_CellClick", members, new DataGridViewCellEventArgs(1, 1));
+                members.CurrentCell = members.Rows[5].Cells[1];   // an empty row below: up moves nothing
+                Ui.Call(page, "dgv_member_CellClick", members, new DataGridViewCellEventArgs(1, 5));
+                Click(page, "btn_up_Click");
+                Assert.Equal(new[] { "联系人1", "G2" }, page.dataCallGroup.contactInCG.Select(c => c.Linker_name));
                 Click(main, "btn_add_Click");
                 Click(main, "btn_delet_Click");
                 Assert.Equal(2, groups.Nodes.Count);

@@ -95,6 +95,11 @@ namespace CPS.Tests
                 Assert.Equal(2, FormMain.dataApplication.listZone.Count);
                 Assert.Equal("区域2", zones.Nodes[1].Text);
                 Assert.Equal(2, main.frmsys.cbb_startzone.Items.Count);
+                DataGridView members = Ui.Field<DataGridView>(main.frmzone, "dgv_member");
+                members.CurrentCell = members.Rows[10].Cells[0];   // an empty row: remove leaves no current cell
+                Click(main.frmzone, "btn_remove_Click");
+                Click(main.frmzone, "FormZone_Enter");
+                Ui.Call(main.frmzone, "dgv_member_CellClick", members, new DataGridViewCellEventArgs(0, -1));   // a header click
                 Click(main, "btn_backest_Click");
                 Assert.Same(FormMain.dataApplication.listZone[0], main.frmzone.dataZone);
                 Click(main, "btn_next_Click");
@@ -131,6 +136,24 @@ namespace CPS.Tests
         }
 
         [Fact]
+        public void ScanListPageShowsItsTimesInACommaCultureAndEntersAfterAnEmptyRowRemove()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.StartMain();
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Ui.OpenNode(main, "扫描列表1");
+                Assert.Equal("5.0", main.frmscanlist.Controls.Find("cbb_stop", true)[0].Text);
+                Assert.Equal("3.0", main.frmscanlist.Controls.Find("cbb_flyback", true)[0].Text);
+                DataGridView members = Ui.Field<DataGridView>(main.frmscanlist, "dgv_member");
+                members.CurrentCell = members.Rows[10].Cells[0];   // an empty row: remove leaves no current cell
+                Click(main.frmscanlist, "btn_remove_Click");
+                Click(main.frmscanlist, "FormScanlist_Enter");
+                main.Dispose();
+            });
+        }
+
+        [Fact]
         public void ChannelCsvExportImportRestoresTheChannels()
         {
             Ui.Run(() =>
@@ -139,6 +162,7 @@ namespace CPS.Tests
                 DataApplication d = FormMain.dataApplication;
                 d.listChannel[0].TxFreq = "446.006250";
                 d.listChannel[0].RxCtsDcs = "67.0";
+                d.listChannel[0].Compandor = d.listChannel[0].Scramble = d.listChannel[0].DigEncry = 1;   // not in the CSV: kept
                 d.listChannel.Add(new DataChannelInfo { ChannelID = "Two", Channeltype = 1, Rxcolor = 3, TxContacter = d.listContacter[0] });
                 string path = Temp(".csv");
                 Ui.FileAnswer = path;
@@ -151,6 +175,7 @@ namespace CPS.Tests
                 Assert.Equal(2, d.listChannel.Count);
                 Assert.Equal("446.006250", d.listChannel[0].TxFreq);
                 Assert.Equal("67.0", d.listChannel[0].RxCtsDcs);
+                Assert.Equal(new[] { 1, 1, 1 }, new[] { d.listChannel[0].Compandor, d.listChannel[0].Scramble, d.listChannel[0].DigEncry });
                 Assert.Equal("Two", d.listChannel[1].ChannelID);
                 Assert.Equal(3, d.listChannel[1].Rxcolor);
                 Assert.Same(d.listContacter[0], d.listChannel[1].TxContacter);
@@ -202,6 +227,9 @@ namespace CPS.Tests
                 Ui.OpenNode(main, "扫描列表2");
                 Click(main, "btn_delet_Click");
                 Assert.Equal(new[] { "Scan 1", "Scan 3" }, FormMain.dataApplication.listScan.Select(s => s.ScanlistName));
+                FormMain.dataApplication.listScan[1].ScanlistName = "Far";   // a name read from the radio
+                main.FormMain_Load(main, null);
+                Assert.Equal(new[] { "Scan 1", "Far" }, FormMain.dataApplication.listScan.Select(s => s.ScanlistName));
                 main.Dispose();
             });
         }

@@ -1537,7 +1537,7 @@ namespace CPS.Data
             byte[] buf2 = new byte[16];
             byte[] buf3 = new byte[16];
             byte[] buf4 = new byte[12];
-            byte[] buf5 = new byte[16];
+            byte[] buf5 = new byte[12];
             byte[] buf6 = new byte[32];
             for (i = 0; i < buf1.Length; i++)
             {
