@@ -9,7 +9,7 @@ using static CPS.Tests.Ui;
 
 namespace CPS.Tests
 {
-    /// <summary>Channel page (job 9): fields, add, delete, moving through channels, and its rules.</summary>
+    /// <summary>Channel page: fields, add, delete, moving through channels, and its rules.</summary>
     public class ChannelTests
     {
         static T Ctl<T>(FormMain main, string name) where T : Control

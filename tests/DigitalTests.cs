@@ -9,7 +9,7 @@ using static CPS.Tests.Ui;
 
 namespace CPS.Tests
 {
-    /// <summary>Digital services and emergency pages (jobs 12-17, 19, contacts and rx groups of 20).</summary>
+    /// <summary>Digital services and emergency pages, encryption keys, and the contact and rx group list CSV.</summary>
     public class DigitalTests
     {
         /// <summary>Closes the page, File > Save As, File > New, File > Open of the saved file.</summary>
