@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CPS.Data;
 
 namespace CPS
 {
@@ -12,8 +11,6 @@ namespace CPS
         [STAThread]
         static void Main()
         {
-            DataRadioInfo       info = new DataRadioInfo();
-            
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FormMain());
