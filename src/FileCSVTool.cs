@@ -434,7 +434,6 @@ namespace CPS
             int i = 0;
             List<DataCallGroup> old = new List<DataCallGroup>(data);
             data.Clear();
-            int count = data.Count;
 
             StreamReader sr = null;
             try
