@@ -1,6 +1,6 @@
 /*
  * Runs a read or write session with the radio over a serial port, and supplies the prompt strings
- * shown to the user. WriFreq1 drives a polling loop (readInfo1 or writeInfo1) that sends fixed
+ * shown to the user. WriFreq1 drives a polling loop (readInfo or writeInfo) that sends fixed
  * command frames ending in an XOR checksum. It feeds each reply byte to CommPackage, which
  * rebuilds whole frames in stram_buffer. A 2-second timer started by the constructor runs
  * Timer_Elapsed on another thread; it shares state, flagRetry, timesForRetry and flagTransmitting
@@ -182,7 +182,7 @@ namespace CPS.Data
         public STATE state = STATE.STATE_SEND_R_START;
         /// <summary>
         /// The polling loop runs while this is true. Timer_Elapsed clears it when retries run out,
-        /// which makes readInfo1 or writeInfo1 return false.
+        /// which makes readInfo or writeInfo return false.
         /// </summary>
         public bool flagTransmitting = false;
         /// <summary>
@@ -305,7 +305,7 @@ namespace CPS.Data
                 if (this.opDir == WRIFREQ_DIR.DIR_READ)
                 {
                     this.state = STATE.STATE_SEND_R_START;
-                    if (readInfo1() == true)
+                    if (readInfo() == true)
                         return RESULT_STATE.SUCCESS;
                     else
                         return failResult;
@@ -313,7 +313,7 @@ namespace CPS.Data
                 else
                 {
                     this.state = STATE.STATE_SEND_W_START;
-                    if (writeInfo1() == true)
+                    if (writeInfo() == true)
                         return RESULT_STATE.SUCCESS;
                     else
                         return failResult;
@@ -336,7 +336,7 @@ namespace CPS.Data
         /// explainradio. Every receive state reads at most one byte per pass, so the loop spins
         /// until a whole frame is assembled or the timer clears flagTransmitting.
         /// </summary>
-        private bool readInfo1() // 读取对讲机上的信息
+        private bool readInfo() // 读取对讲机上的信息
         {
             this.eepAddr = 0;
             secData = secCode.Select(c => new List<byte>()).ToArray();
@@ -621,7 +621,7 @@ namespace CPS.Data
                                             }
                                             else if (SoD == 1)
                                             {
-                                                // This step returns from readInfo1 directly, so
+                                                // This step returns from readInfo directly, so
                                                 // unlike earlier steps a bad acknowledgement ends
                                                 // the session at once with false.
                                                 if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
@@ -715,7 +715,7 @@ namespace CPS.Data
 
 
         //写频
-        private bool writeInfo1()
+        private bool writeInfo()
         {
             this.eepAddr = 0;
             secData = Encode(appData);
@@ -952,7 +952,7 @@ namespace CPS.Data
                                             }
                                             else if (SoD == 1)
                                             {
-                                                // Success returns true straight out of writeInfo1; a
+                                                // Success returns true straight out of writeInfo; a
                                                 // bad acknowledgement shows a failure box and
                                                 // returns false.
                                                 if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
