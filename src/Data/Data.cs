@@ -1,11 +1,11 @@
 /*
  * Runs a read or write session with the radio over a serial port, and supplies the prompt strings
- * shown to the user. WriFreq1 drives a polling loop (readInfo or writeInfo) that sends fixed
+ * shown to the user. WriFreq drives a polling loop (readInfo or writeInfo) that sends fixed
  * command frames ending in an XOR checksum. It feeds each reply byte to CommPackage, which
  * rebuilds whole frames in stram_buffer. A 2-second timer started by the constructor runs
  * Timer_Elapsed on another thread; it shares state, flagRetry, timesForRetry and flagTransmitting
  * with the loop and ends the session when a step goes unanswered. Callers pass an already open
- * port and then call DoIt1 once.
+ * port and then call DoIt once.
  */
 using System;
 using System.Collections.Generic;
@@ -75,7 +75,7 @@ namespace CPS.Data
     
         /// <summary>
         /// The timer auto-resets every 2000 ms and is enabled at once, so retry ticks start
-        /// counting from construction, before DoIt1 runs. Each tick calls Timer_Elapsed on a
+        /// counting from construction, before DoIt runs. Each tick calls Timer_Elapsed on a
         /// thread-pool thread because no SynchronizingObject is set.
         /// </summary>
         private void TimerInit()
@@ -216,7 +216,7 @@ namespace CPS.Data
         private UInt16 max_package_len = 259;
         /// <summary>
         /// Index into the system port-name list for the next port Timer_Elapsed will try. It is
-        /// static, so all WriFreq1 instances share it, and each run resets it to 0.
+        /// static, so all WriFreq instances share it, and each run resets it to 0.
         /// </summary>
         static int pIdx = 0;
 
