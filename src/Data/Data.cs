@@ -94,8 +94,8 @@ namespace CPS.Data
         /// <summary>
         /// 数据流读写指令
         /// </summary>
-        private byte[] read_cmd = { (byte)0x24, (byte)0x05, (byte)0x01, (byte)0x52, (byte)0x00, (byte)0x00, (byte)0x08 };
-        private byte[] read_cmd2 = { (byte)0x24, (byte)0x05, (byte)0x01, (byte)0x52, (byte)0x03, (byte)0xe8, (byte)0x08 };
+        private byte[] read_cmd = { 0x24, 0x05, 0x01, 0x52, 0x00, 0x00, 0x08 };
+        private byte[] read_cmd2 = { 0x24, 0x05, 0x01, 0x52, 0x03, 0xe8, 0x08 };
         private byte[] buf1 = new byte[8];
         
         /// <summary>
