@@ -155,13 +155,13 @@ namespace CPS
         public void Task_ProcessCommunication()
         {
             //在开启读取进度条的获取频率在范围内
-            freqrange.MaxRxFreq = Double.Parse(((appData.listChannel[0] as DataChannelInfo).RxFreq), provider);
+            freqrange.MaxRxFreq = Double.Parse(appData.listChannel[0].RxFreq, provider);
             // Like the line above, these seed every bound from channel 0 before the loop, so
             // minimums can fall below it and maximums rise above it; an empty channel list makes
             // index 0 throw on this thread.
-            freqrange.MaxTxFreq = Double.Parse((appData.listChannel[0] as DataChannelInfo).TxFreq, provider);
-            freqrange.MinRxFreq = Double.Parse((appData.listChannel[0] as DataChannelInfo).RxFreq, provider);
-            freqrange.MinTxFreq = Double.Parse((appData.listChannel[0] as DataChannelInfo).TxFreq, provider);
+            freqrange.MaxTxFreq = Double.Parse(appData.listChannel[0].TxFreq, provider);
+            freqrange.MinRxFreq = Double.Parse(appData.listChannel[0].RxFreq, provider);
+            freqrange.MinTxFreq = Double.Parse(appData.listChannel[0].TxFreq, provider);
             // The loop widens from the seed: with receive frequencies 430 and 410, MinRx ends at
             // 410 and MaxRx at 430. Channel 0 is compared with itself again, which changes
             // nothing.
@@ -225,7 +225,7 @@ namespace CPS
                     case STATE.STATE_PROGRESSBAR:
                     case STATE.STATE_PROGRESSBAR1:
                     case STATE.STATE_PROGRESSBAR2:
-                        n = (int)wF.totel1;
+                        n = wF.totel1;
                         str = n + "%";
                         //声明一个线程任务，让这个线程的任务去执行updateProgress信息
                         //产生一个新的信息就去执行这个函数
@@ -236,7 +236,7 @@ namespace CPS
                     // The finish state posts the same value without sleeping and repeats until
                     // flagTransmitting goes false.
                     case STATE.STATE_READ_ReadFinish:
-                        n = (int)wF.totel1;
+                        n = wF.totel1;
                         str = n + "%";
                         //声明一个线程任务，让这个线程的任务去执行updateProgress信息
                         //产生一个新的信息就去执行这个函数
@@ -289,7 +289,7 @@ namespace CPS
                     case STATE.STATE_WRITE_QUICKTEXT:
                     case STATE.STATE_WRITE_CHANNELX:
                     case STATE.STATE_PROGRESSBAR:
-                        n = (int)wF.totel2;
+                        n = wF.totel2;
                         str = n + "%";
                         //声明一个线程任务，让这个线程的任务去执行updateProgress信息
                         delgUpdateProgress updateProgress = new delgUpdateProgress(this.updateProgress);
