@@ -619,7 +619,7 @@ namespace CPS
             List<DataContacter> listContact= new List<DataContacter>();
             for (int i = 0; i < appData.listContacter.Count; i++)
             {
-                if (appData.listContacter[i].Call_type!=2)
+                if (appData.listContacter[i].Call_type!=(int)CallType.All_Call)
                 {
                     listContact.Add(appData.listContacter[i]);
                 }
