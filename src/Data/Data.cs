@@ -1,11 +1,11 @@
 /*
  * Runs a read or write session with the radio over a serial port, and supplies the prompt strings
- * shown to the user. WriFreq1 drives a polling loop (readInfo1 or writeInfo1) that sends fixed
+ * shown to the user. WriFreq drives a polling loop (readInfo or writeInfo) that sends fixed
  * command frames ending in an XOR checksum. It feeds each reply byte to CommPackage, which
  * rebuilds whole frames in stram_buffer. A 2-second timer started by the constructor runs
  * Timer_Elapsed on another thread; it shares state, flagRetry, timesForRetry and flagTransmitting
  * with the loop and ends the session when a step goes unanswered. Callers pass an already open
- * port and then call DoIt1 once.
+ * port and then call DoIt once.
  */
 using System;
 using System.Collections.Generic;
@@ -75,7 +75,7 @@ namespace CPS.Data
     
         /// <summary>
         /// The timer auto-resets every 2000 ms and is enabled at once, so retry ticks start
-        /// counting from construction, before DoIt1 runs. Each tick calls Timer_Elapsed on a
+        /// counting from construction, before DoIt runs. Each tick calls Timer_Elapsed on a
         /// thread-pool thread because no SynchronizingObject is set.
         /// </summary>
         private void TimerInit()
@@ -94,8 +94,8 @@ namespace CPS.Data
         /// <summary>
         /// 数据流读写指令
         /// </summary>
-        private byte[] read_cmd = { (byte)0x24, (byte)0x05, (byte)0x01, (byte)0x52, (byte)0x00, (byte)0x00, (byte)0x08 };
-        private byte[] read_cmd2 = { (byte)0x24, (byte)0x05, (byte)0x01, (byte)0x52, (byte)0x03, (byte)0xe8, (byte)0x08 };
+        private byte[] read_cmd = { 0x24, 0x05, 0x01, 0x52, 0x00, 0x00, 0x08 };
+        private byte[] read_cmd2 = { 0x24, 0x05, 0x01, 0x52, 0x03, 0xe8, 0x08 };
         private byte[] buf1 = new byte[8];
         
         /// <summary>
@@ -182,7 +182,7 @@ namespace CPS.Data
         public STATE state = STATE.STATE_SEND_R_START;
         /// <summary>
         /// The polling loop runs while this is true. Timer_Elapsed clears it when retries run out,
-        /// which makes readInfo1 or writeInfo1 return false.
+        /// which makes readInfo or writeInfo return false.
         /// </summary>
         public bool flagTransmitting = false;
         /// <summary>
@@ -216,7 +216,7 @@ namespace CPS.Data
         private UInt16 max_package_len = 259;
         /// <summary>
         /// Index into the system port-name list for the next port Timer_Elapsed will try. It is
-        /// static, so all WriFreq1 instances share it, and each run resets it to 0.
+        /// static, so all WriFreq instances share it, and each run resets it to 0.
         /// </summary>
         static int pIdx = 0;
 
@@ -305,7 +305,7 @@ namespace CPS.Data
                 if (this.opDir == WRIFREQ_DIR.DIR_READ)
                 {
                     this.state = STATE.STATE_SEND_R_START;
-                    if (readInfo1() == true)
+                    if (readInfo() == true)
                         return RESULT_STATE.SUCCESS;
                     else
                         return failResult;
@@ -313,7 +313,7 @@ namespace CPS.Data
                 else
                 {
                     this.state = STATE.STATE_SEND_W_START;
-                    if (writeInfo1() == true)
+                    if (writeInfo() == true)
                         return RESULT_STATE.SUCCESS;
                     else
                         return failResult;
@@ -336,7 +336,7 @@ namespace CPS.Data
         /// explainradio. Every receive state reads at most one byte per pass, so the loop spins
         /// until a whole frame is assembled or the timer clears flagTransmitting.
         /// </summary>
-        private bool readInfo1() // 读取对讲机上的信息
+        private bool readInfo() // 读取对讲机上的信息
         {
             this.eepAddr = 0;
             secData = secCode.Select(c => new List<byte>()).ToArray();
@@ -621,7 +621,7 @@ namespace CPS.Data
                                             }
                                             else if (SoD == 1)
                                             {
-                                                // This step returns from readInfo1 directly, so
+                                                // This step returns from readInfo directly, so
                                                 // unlike earlier steps a bad acknowledgement ends
                                                 // the session at once with false.
                                                 if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
@@ -715,7 +715,7 @@ namespace CPS.Data
 
 
         //写频
-        private bool writeInfo1()
+        private bool writeInfo()
         {
             this.eepAddr = 0;
             secData = Encode(appData);
@@ -952,7 +952,7 @@ namespace CPS.Data
                                             }
                                             else if (SoD == 1)
                                             {
-                                                // Success returns true straight out of writeInfo1; a
+                                                // Success returns true straight out of writeInfo; a
                                                 // bad acknowledgement shows a failure box and
                                                 // returns false.
                                                 if (stram_buffer[5] == 0x00 && stram_buffer[4] == 0xfa)
