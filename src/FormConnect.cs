@@ -214,7 +214,7 @@ namespace CPS
                 main.frmchannel.cbb_TxLinker.Items.Add(this.datalinker[this.datalinker.Count - 1].Linker_name);
 
                 FormMain.linkerid.Add(this.datalinker[this.datalinker.Count - 1].Linker_ID);
-                FormMain.linkertype.Add((int)this.datalinker[this.datalinker.Count - 1].Call_type);
+                FormMain.linkertype.Add(this.datalinker[this.datalinker.Count - 1].Call_type);
             }
             LoadData();
         }
@@ -304,7 +304,7 @@ namespace CPS
 
                 FormMain.name.Insert(count, datalinker[count].Linker_name);
                 FormMain.linkerid.Insert(count, datalinker[count].Linker_ID);
-                FormMain.linkertype.Insert(count, (int)this.datalinker[count].Call_type);
+                FormMain.linkertype.Insert(count, this.datalinker[count].Call_type);
 
                 FormMain main = (FormMain)this.ParentForm;
                 main.frmchannel.cbb_TxLinker.Items.Insert(count + 1, FormMain.name[count]);
@@ -607,7 +607,7 @@ namespace CPS
                 main.frmchannel.cbb_TxLinker.Items.Add(this.datalinker[i].Linker_name);
 
                 FormMain.linkerid.Add(this.datalinker[i].Linker_ID);
-                FormMain.linkertype.Add((int)this.datalinker[i].Call_type);
+                FormMain.linkertype.Add(this.datalinker[i].Call_type);
             }
             dropRemoved();
         }
