@@ -91,7 +91,7 @@ namespace CPS
             if (dgv_digitalEncry.Rows.Count < 32)
             {
                 this.dgv_digitalEncry.Rows.Add(new DataGridViewRow());
-                this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[(int)(this.dgv_digitalEncry.Rows.Count - 1)].Cells[0];
+                this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[this.dgv_digitalEncry.Rows.Count - 1].Cells[0];
                 this.datdigitalEncryption.Add(new DatDigitalEncryption());
                 datdigitalEncryption[datdigitalEncryption.Count - 1].Name = getname();
                 this.loadData();
@@ -116,7 +116,7 @@ namespace CPS
                 {
                     this.dgv_digitalEncry.CurrentCell = null;
                     this.dgv_digitalEncry.Rows.Insert(CurrentRowIndex, new DataGridViewRow());
-                    this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[(int)CurrentRowIndex].Cells[0];
+                    this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[CurrentRowIndex].Cells[0];
                     this.datdigitalEncryption.Insert(CurrentRowIndex, new DatDigitalEncryption());
                 }
                 datdigitalEncryption[CurrentRowIndex].Name = getname();
@@ -142,16 +142,16 @@ namespace CPS
                 if (dgv_digitalEncry.CurrentCell != null)
                 {
                     this.dgv_digitalEncry.CurrentCell = null;
-                    this.dgv_digitalEncry.Rows.RemoveAt((int)CurrentRowIndex);
+                    this.dgv_digitalEncry.Rows.RemoveAt(CurrentRowIndex);
                     if (CurrentRowIndex == this.dgv_digitalEncry.Rows.Count)
                     {
-                        this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[(int)(this.dgv_digitalEncry.Rows.Count - 1)].Cells[0];
+                        this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[this.dgv_digitalEncry.Rows.Count - 1].Cells[0];
                     }
                     else
                     {
-                        this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[(int)CurrentRowIndex].Cells[0];
+                        this.dgv_digitalEncry.CurrentCell = this.dgv_digitalEncry.Rows[CurrentRowIndex].Cells[0];
                     }
-                    this.datdigitalEncryption.RemoveAt((int)CurrentRowIndex);
+                    this.datdigitalEncryption.RemoveAt(CurrentRowIndex);
                 }
                 loadData();
                 bufDEname.Remove(bufstr);
