@@ -292,7 +292,7 @@ namespace CPS
             usable_linker = new List<Data.DataContacter>(Alllinker);
             foreach (Data.DataContacter x in usable_linker)
             {
-                if (x.Call_type == 0x00 || x.Call_type == 0x02) invalid_linkers.Add(x);
+                if (x.Call_type == 0x00 || x.Call_type == (int)Data.CallType.All_Call) invalid_linkers.Add(x);
             }
             for (int i = 0; i < invalid_linkers.Count; i++)
             {

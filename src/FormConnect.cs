@@ -449,7 +449,7 @@ namespace CPS
                                     else
                                     {
                                         #region
-                                        if (this.datalinker[indexrow].Call_type == 2)
+                                        if (this.datalinker[indexrow].Call_type == (int)CallType.All_Call)
                                         {     
                                             if (FormMain.linkerid.Contains(buf_name))
                                             {
