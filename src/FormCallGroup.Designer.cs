@@ -69,7 +69,7 @@ namespace CPS
             this.dgv_available.RowTemplate.Height = 23;
             this.dgv_available.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_available.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_available_CellClick);
-            this.dgv_available.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.dgv_available.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_available_CellContentClick);
             this.dgv_available.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgv_available_RowStateChanged);
             this.dgv_available.Enter += new System.EventHandler(this.dgv_available_Enter);
             this.dgv_available.Leave += new System.EventHandler(this.dgv_available_Leave);

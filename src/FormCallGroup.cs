@@ -146,7 +146,7 @@ namespace CPS
             bufForDat.CallGroupName = dataCallGroup.CallGroupName;
         }        
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dgv_available_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             
         }

@@ -268,7 +268,7 @@ namespace CPS
             }
             LoadData();
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_insert_Click(object sender, EventArgs e)
         {
             List<string> bufname_cn = new List<string>(normal_name_cn);
             List<string> bufname_en = new List<string>(normal_name_en);
@@ -855,7 +855,7 @@ namespace CPS
             resources.ApplyResources(this.btn_insert, "btn_insert");
             this.btn_insert.Name = "btn_insert";
             this.btn_insert.UseVisualStyleBackColor = true;
-            this.btn_insert.Click += new EventHandler(this.button1_Click);
+            this.btn_insert.Click += new EventHandler(this.btn_insert_Click);
             // 
             // btn_export
             // 

@@ -76,7 +76,7 @@ namespace CPS
             }
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dgv_digitalEncry_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
         }
@@ -355,7 +355,7 @@ namespace CPS
             this.dgv_digitalEncry.Name = "dgv_digitalEncry";
             this.dgv_digitalEncry.RowHeadersVisible = false;
             this.dgv_digitalEncry.RowTemplate.Height = 23;
-            this.dgv_digitalEncry.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.dgv_digitalEncry.CellContentClick += new DataGridViewCellEventHandler(this.dgv_digitalEncry_CellContentClick);
             this.dgv_digitalEncry.CellValueChanged += new DataGridViewCellEventHandler(this.dgv_digitalEncry_CellValueChanged);
             this.dgv_digitalEncry.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dgv_digitalEncry_EditingControlShowing);
             this.dgv_digitalEncry.Click += new EventHandler(this.dgv_digitalEncry_Click);

@@ -127,7 +127,7 @@ namespace CPS.Tests
                 Click(page, "btn_add_Click");
                 Click(page, "btn_add_Click");
                 dgv.CurrentCell = dgv.Rows[1].Cells[1];
-                Click(page, "button1_Click");
+                Click(page, "btn_insert_Click");
                 Assert.Equal(new[] { "联系人1/0000001/1", "联系人4/0000004/1", "联系人2/0000002/1", "联系人3/0000003/1" }, Names(main));
                 Assert.Equal(new object[] { "无", "联系人1", "联系人4", "联系人2", "联系人3" }, main.frmchannel.cbb_TxLinker.Items.Cast<object>());
                 FormMain.dataApplication.listChannel[0].TxContacter = FormMain.dataApplication.listContacter[2];
