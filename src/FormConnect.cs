@@ -40,7 +40,7 @@ namespace CPS
         private static string[] normal_name_en = new string[10000];
         private static string[] normal_linkerid = new string[10000];
 
-        public string buf_name = "";
+        public string buf_linkerid = "";
         /// <summary>重建表格时（或联系人列表已被打开的文件替换后）结束编辑所引发的CellEndEdit不写回数据</summary>
         private bool reloading = false;
 
@@ -329,7 +329,7 @@ namespace CPS
             if (this.dgv_linker.CurrentCell != null && !reloading && datalinker == FormMain.dataApplication.listContacter)
             {
                 int indexrow = this.dgv_linker.CurrentCell.RowIndex;//行数
-                int indexlisk = this.dgv_linker.CurrentCell.ColumnIndex;//列数
+                int indexcol = this.dgv_linker.CurrentCell.ColumnIndex;//列数
                 List<String> bufname_linkerid = new List<string>(normal_linkerid);
 
                 string str = Convert.ToString(this.dgv_linker.CurrentCell.Value);
@@ -337,7 +337,7 @@ namespace CPS
                 {
                     if (indexrow < FormMain.name.Count)
                     {
-                        switch (indexlisk)
+                        switch (indexcol)
                         {
                             case 1:
                                 #region 联系人名称
@@ -428,7 +428,7 @@ namespace CPS
                                         && FormMain.linkertype[indexrow] != 呼叫类型.Items.IndexOf(this.dgv_linker.Rows[indexrow].Cells[3].Value)
                                         && this.datalinker.Count > 1)
                                 {
-                                    buf_name = datalinker[indexrow].Linker_ID;
+                                    buf_linkerid = datalinker[indexrow].Linker_ID;
                                     this.datalinker[indexrow].Linker_ID = "*******";
                                     this.datalinker[indexrow].Call_type = 呼叫类型.Items.IndexOf(this.dgv_linker.Rows[indexrow].Cells[3].Value);
 
@@ -451,14 +451,14 @@ namespace CPS
                                         #region
                                         if (this.datalinker[indexrow].Call_type == (int)CallType.All_Call)
                                         {     
-                                            if (FormMain.linkerid.Contains(buf_name))
+                                            if (FormMain.linkerid.Contains(buf_linkerid))
                                             {
                                                 bufname_linkerid = removeAll(bufname_linkerid, FormMain.linkerid);
                                                 this.datalinker[indexrow].Linker_ID = bufname_linkerid[0];
                                             }
                                             else
                                             {
-                                                this.datalinker[indexrow].Linker_ID = buf_name;
+                                                this.datalinker[indexrow].Linker_ID = buf_linkerid;
                                             }
                                             
                                         }
@@ -492,8 +492,8 @@ namespace CPS
         private void dgv_linker_KeyPress(object sender, KeyPressEventArgs e)
         {
             int indexrow = this.dgv_linker.CurrentCell.RowIndex;//行数
-            int indexlisk = this.dgv_linker.CurrentCell.ColumnIndex;//列数
-            switch (indexlisk)
+            int indexcol = this.dgv_linker.CurrentCell.ColumnIndex;//列数
+            switch (indexcol)
             {
                 case 1:
                     if (this.dgv_linker.CurrentCell.Value != null)
