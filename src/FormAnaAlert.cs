@@ -44,9 +44,9 @@ namespace CPS
         }
         private void Text_equal_selectindex(object sender, EventArgs e)
         {
-            ComboBox cbb11 = (ComboBox)sender;
-            if (cbb11.Items.Contains(cbb11.Text))
-                cbb11.SelectedIndex = cbb11.Items.IndexOf(cbb11.Text);
+            ComboBox cbb = (ComboBox)sender;
+            if (cbb.Items.Contains(cbb.Text))
+                cbb.SelectedIndex = cbb.Items.IndexOf(cbb.Text);
         }
         private void FormAnaAlert_Load(object sender, EventArgs e)
         {
