@@ -40,7 +40,7 @@ namespace CPS
         private static string[] normal_name_en = new string[10000];
         private static string[] normal_linkerid = new string[10000];
 
-        public string buf_name = "";
+        public string buf_linkerid = "";
         /// <summary>重建表格时（或联系人列表已被打开的文件替换后）结束编辑所引发的CellEndEdit不写回数据</summary>
         private bool reloading = false;
 
@@ -214,7 +214,7 @@ namespace CPS
                 main.frmchannel.cbb_TxLinker.Items.Add(this.datalinker[this.datalinker.Count - 1].Linker_name);
 
                 FormMain.linkerid.Add(this.datalinker[this.datalinker.Count - 1].Linker_ID);
-                FormMain.linkertype.Add((int)this.datalinker[this.datalinker.Count - 1].Call_type);
+                FormMain.linkertype.Add(this.datalinker[this.datalinker.Count - 1].Call_type);
             }
             LoadData();
         }
@@ -268,7 +268,7 @@ namespace CPS
             }
             LoadData();
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_insert_Click(object sender, EventArgs e)
         {
             List<string> bufname_cn = new List<string>(normal_name_cn);
             List<string> bufname_en = new List<string>(normal_name_en);
@@ -304,7 +304,7 @@ namespace CPS
 
                 FormMain.name.Insert(count, datalinker[count].Linker_name);
                 FormMain.linkerid.Insert(count, datalinker[count].Linker_ID);
-                FormMain.linkertype.Insert(count, (int)this.datalinker[count].Call_type);
+                FormMain.linkertype.Insert(count, this.datalinker[count].Call_type);
 
                 FormMain main = (FormMain)this.ParentForm;
                 main.frmchannel.cbb_TxLinker.Items.Insert(count + 1, FormMain.name[count]);
@@ -329,7 +329,7 @@ namespace CPS
             if (this.dgv_linker.CurrentCell != null && !reloading && datalinker == FormMain.dataApplication.listContacter)
             {
                 int indexrow = this.dgv_linker.CurrentCell.RowIndex;//行数
-                int indexlisk = this.dgv_linker.CurrentCell.ColumnIndex;//列数
+                int indexcol = this.dgv_linker.CurrentCell.ColumnIndex;//列数
                 List<String> bufname_linkerid = new List<string>(normal_linkerid);
 
                 string str = Convert.ToString(this.dgv_linker.CurrentCell.Value);
@@ -337,7 +337,7 @@ namespace CPS
                 {
                     if (indexrow < FormMain.name.Count)
                     {
-                        switch (indexlisk)
+                        switch (indexcol)
                         {
                             case 1:
                                 #region 联系人名称
@@ -428,7 +428,7 @@ namespace CPS
                                         && FormMain.linkertype[indexrow] != 呼叫类型.Items.IndexOf(this.dgv_linker.Rows[indexrow].Cells[3].Value)
                                         && this.datalinker.Count > 1)
                                 {
-                                    buf_name = datalinker[indexrow].Linker_ID;
+                                    buf_linkerid = datalinker[indexrow].Linker_ID;
                                     this.datalinker[indexrow].Linker_ID = "*******";
                                     this.datalinker[indexrow].Call_type = 呼叫类型.Items.IndexOf(this.dgv_linker.Rows[indexrow].Cells[3].Value);
 
@@ -449,16 +449,16 @@ namespace CPS
                                     else
                                     {
                                         #region
-                                        if (this.datalinker[indexrow].Call_type == 2)
+                                        if (this.datalinker[indexrow].Call_type == (int)CallType.All_Call)
                                         {     
-                                            if (FormMain.linkerid.Contains(buf_name))
+                                            if (FormMain.linkerid.Contains(buf_linkerid))
                                             {
                                                 bufname_linkerid = removeAll(bufname_linkerid, FormMain.linkerid);
                                                 this.datalinker[indexrow].Linker_ID = bufname_linkerid[0];
                                             }
                                             else
                                             {
-                                                this.datalinker[indexrow].Linker_ID = buf_name;
+                                                this.datalinker[indexrow].Linker_ID = buf_linkerid;
                                             }
                                             
                                         }
@@ -492,8 +492,8 @@ namespace CPS
         private void dgv_linker_KeyPress(object sender, KeyPressEventArgs e)
         {
             int indexrow = this.dgv_linker.CurrentCell.RowIndex;//行数
-            int indexlisk = this.dgv_linker.CurrentCell.ColumnIndex;//列数
-            switch (indexlisk)
+            int indexcol = this.dgv_linker.CurrentCell.ColumnIndex;//列数
+            switch (indexcol)
             {
                 case 1:
                     if (this.dgv_linker.CurrentCell.Value != null)
@@ -607,7 +607,7 @@ namespace CPS
                 main.frmchannel.cbb_TxLinker.Items.Add(this.datalinker[i].Linker_name);
 
                 FormMain.linkerid.Add(this.datalinker[i].Linker_ID);
-                FormMain.linkertype.Add((int)this.datalinker[i].Call_type);
+                FormMain.linkertype.Add(this.datalinker[i].Call_type);
             }
             dropRemoved();
         }
@@ -855,7 +855,7 @@ namespace CPS
             resources.ApplyResources(this.btn_insert, "btn_insert");
             this.btn_insert.Name = "btn_insert";
             this.btn_insert.UseVisualStyleBackColor = true;
-            this.btn_insert.Click += new EventHandler(this.button1_Click);
+            this.btn_insert.Click += new EventHandler(this.btn_insert_Click);
             // 
             // btn_export
             // 
