@@ -206,8 +206,8 @@ namespace CPS
             }
             while(wF.flagTransmitting)
             {
-                // Any read-phase state reports totel1 truncated to an int: 37.8 becomes 37 and the
-                // label shows "37%". The 10 ms sleep paces the cross-thread Invoke calls.
+                // Any read-phase state reports totel1: 37 makes the label show "37%". The 10 ms
+                // sleep paces the cross-thread Invoke calls.
                 switch(wF.state)
                 {
                     case STATE.STATE_READ_START:

@@ -226,7 +226,7 @@ namespace CPS.Data
         /// </summary>
         public enum COMM_PACK_STEP { PACK_STEP_SYNC = 0, PACK_STEP_LENGTH, PACK_STEP_TYPE, PACK_STEP_PACKAGE, PACK_STEP_CHECKSUM }
         /// <summary>
-        /// For DIR_READ, parsed data goes into a new DataRadioInfo while appData keeps the caller's
+        /// For DIR_READ, parsed data goes into a new DataApplication while appData keeps the caller's
         /// object. Otherwise both fields point at the caller's data, which is the source for
         /// writing. The timer starts here in both cases.
         /// </summary>
