@@ -559,7 +559,7 @@ namespace CPS
 
             for(int i=0;i<source.Count;i++)
             {
-                DataChannelInfo     obj = source[i] as DataChannelInfo;
+                DataChannelInfo     obj = source[i];
 
                 if (!set.Contains(obj))
                 {
