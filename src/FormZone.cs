@@ -22,11 +22,11 @@ namespace CPS
         //dataGridView's rows process
         private void dgvRows_Process()
         {
-            int         Alivedgv_mem_rows = dgv_available.Rows.Count;
+            int         available_rows = dgv_available.Rows.Count;
 
             if (dgv_available.Rows.Count < all_channel.Count)
             {
-                for (int i = 0; i < (usable_channel.Count - Alivedgv_mem_rows); i++)
+                for (int i = 0; i < (usable_channel.Count - available_rows); i++)
                 {
                     dgv_available.Rows.Add(new DataGridViewRow());  //add members
                 }
@@ -551,11 +551,11 @@ namespace CPS
             }
         }
 
-        public static List<DataChannelInfo> RemoveAllDataCh(List<DataChannelInfo> source, List<DataChannelInfo> destination)
+        public static List<DataChannelInfo> RemoveAllDataCh(List<DataChannelInfo> source, List<DataChannelInfo> remove)
         {
             List<DataChannelInfo>           result = new List<DataChannelInfo>();
 
-            HashSet<DataChannelInfo>        set = new HashSet<DataChannelInfo>(destination);
+            HashSet<DataChannelInfo>        set = new HashSet<DataChannelInfo>(remove);
 
             for(int i=0;i<source.Count;i++)
             {
