@@ -188,8 +188,8 @@ namespace CPS
                     sb.Append(data[i].BusyLockdig).Append(",");
 
                     sb.Append(FormMain.dataApplication.listScan.IndexOf(data[i].Scanlist)).Append(",");
-                    sb.Append(data[i].Cepstrum).Append(",");
-                    sb.Append(data[i].EscapeNet).Append(",");
+                    sb.Append(data[i].Reverse).Append(",");
+                    sb.Append(data[i].TalkAround).Append(",");
                     sb.Append(data[i].Txban).Append(",");
                     sb.Append(data[i].RxFreq).Append(",");
                     sb.Append(data[i].RxCtsDcs).Append(",");
@@ -258,8 +258,8 @@ namespace CPS
                             Ch_List[i - 1].Scanlist = DataApplication.scanListNone;
                         }
                         index++;
-                        Ch_List[i - 1].Cepstrum = int.Parse(arry[index++]);
-                        Ch_List[i - 1].EscapeNet = int.Parse(arry[index++]);
+                        Ch_List[i - 1].Reverse = int.Parse(arry[index++]);
+                        Ch_List[i - 1].TalkAround = int.Parse(arry[index++]);
                         Ch_List[i - 1].Txban = int.Parse(arry[index++]);
                         Ch_List[i - 1].RxFreq = string.Format("{0:F6}", double.Parse(arry[index++]));
                         if (arry[index][0] != 'D' && arry[index] != "Off")
@@ -330,10 +330,10 @@ namespace CPS
                     data[j].BusyLockdig = Ch_List[j].BusyLockdig;
 
                     data[j].Scanlist = Ch_List[j].Scanlist;
-                    data[j].Cepstrum = Ch_List[j].Cepstrum;
+                    data[j].Reverse = Ch_List[j].Reverse;
                     data[j].Compandor = Ch_List[j].Compandor;
                     data[j].Scramble = Ch_List[j].Scramble;
-                    data[j].EscapeNet = Ch_List[j].EscapeNet;
+                    data[j].TalkAround = Ch_List[j].TalkAround;
                     data[j].Txban = Ch_List[j].Txban;
                     data[j].RxFreq = Ch_List[j].RxFreq;
                     data[j].RxCtsDcs = Ch_List[j].RxCtsDcs;

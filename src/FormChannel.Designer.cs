@@ -27,13 +27,13 @@ namespace CPS
             this.cbb_TxCtsDcs = new ComboBox { Name = "cbb_TxCtsDcs" };
             this.cbb_PowerMode = new ComboBox { Name = "cbb_PowerMode" };
             this.cbb_Txban = new ComboBox { Name = "cbb_Txban" };
-            this.cbb_EscapeNet = new ComboBox { Name = "cbb_EscapeNet" };
+            this.cbb_TalkAround = new ComboBox { Name = "cbb_TalkAround" };
             this.cbb_Mixmode = new ComboBox { Name = "cbb_Mixmode" };
             this.cbb_BandWide = new ComboBox { Name = "cbb_BandWide" };
             this.cbb_Scanlist = new ComboBox { Name = "cbb_Scanlist" };
             this.cbb_Compandor = new ComboBox { Name = "cbb_Compandor" };
             this.cbb_Scramble = new ComboBox { Name = "cbb_Scramble" };
-            this.cbb_Cepstrum = new ComboBox { Name = "cbb_Cepstrum" };
+            this.cbb_Reverse = new ComboBox { Name = "cbb_Reverse" };
             this.cbb_PttID = new ComboBox { Name = "cbb_PttID" };
             this.cbb_BusyLockana = new ComboBox { Name = "cbb_BusyLockana" };
             this.cbb_BusyLockdig = new ComboBox { Name = "cbb_BusyLockdig" };
@@ -48,8 +48,8 @@ namespace CPS
             // 
             this.fields = new Control[] {
                 tb_ChannelName, cbb_ChannelType, tb_RxFreq, tb_TxFreq, cbb_RxCtsDcs, cbb_TxCtsDcs,
-                cbb_PowerMode, cbb_Txban, cbb_EscapeNet, cbb_Mixmode, cbb_BandWide, cbb_Scanlist,
-                cbb_Compandor, cbb_Scramble, cbb_Cepstrum, cbb_PttID, cbb_BusyLockana, cbb_BusyLockdig,
+                cbb_PowerMode, cbb_Txban, cbb_TalkAround, cbb_Mixmode, cbb_BandWide, cbb_Scanlist,
+                cbb_Compandor, cbb_Scramble, cbb_Reverse, cbb_PttID, cbb_BusyLockana, cbb_BusyLockdig,
                 cbb_TxLinker, cbb_CallGroup, cbb_Rxcolor, cbb_Txcolor, cbb_DigEncry };
             this.labels = new Label[this.fields.Length];
             for (int i = 0; i < this.fields.Length; i++)
@@ -104,13 +104,13 @@ namespace CPS
         private ComboBox cbb_TxCtsDcs;
         private ComboBox cbb_PowerMode;
         private ComboBox cbb_Txban;
-        private ComboBox cbb_EscapeNet;
+        private ComboBox cbb_TalkAround;
         private ComboBox cbb_Mixmode;
         private ComboBox cbb_BandWide;
         private ComboBox cbb_Scanlist;
         private ComboBox cbb_Compandor;
         private ComboBox cbb_Scramble;
-        private ComboBox cbb_Cepstrum;
+        private ComboBox cbb_Reverse;
         private ComboBox cbb_PttID;
         private ComboBox cbb_BusyLockana;
         private ComboBox cbb_BusyLockdig;

@@ -42,12 +42,12 @@ namespace CPS
             bind(cbb_ChannelType, changeType);
             bind(cbb_PowerMode, v => channelInforData.PowerMode = v);
             bind(cbb_Txban, v => channelInforData.Txban = v);
-            bind(cbb_EscapeNet, v => channelInforData.EscapeNet = v);
+            bind(cbb_TalkAround, v => channelInforData.TalkAround = v);
             bind(cbb_Mixmode, v => channelInforData.Mixmode = v);
             bind(cbb_BandWide, v => channelInforData.BandWide = v);
             bind(cbb_Compandor, v => channelInforData.Compandor = v);
             bind(cbb_Scramble, v => channelInforData.Scramble = v);
-            bind(cbb_Cepstrum, v => channelInforData.Cepstrum = v);
+            bind(cbb_Reverse, v => channelInforData.Reverse = v);
             bind(cbb_PttID, v => channelInforData.PttID = v);
             bind(cbb_BusyLockana, v => channelInforData.BusyLockana = v);
             bind(cbb_BusyLockdig, v => channelInforData.BusyLockdig = v);
@@ -103,7 +103,7 @@ namespace CPS
             }
             Text = en ? "Channel" : "信道";
             string[] offOn = en ? new[] { "Off", "On" } : new[] { "关", "开" };
-            foreach (ComboBox cbb in new[] { cbb_Txban, cbb_EscapeNet, cbb_Mixmode, cbb_Compandor, cbb_Scramble, cbb_Cepstrum, cbb_BusyLockana, cbb_BusyLockdig })
+            foreach (ComboBox cbb in new[] { cbb_Txban, cbb_TalkAround, cbb_Mixmode, cbb_Compandor, cbb_Scramble, cbb_Reverse, cbb_BusyLockana, cbb_BusyLockdig })
             {
                 fill(cbb, offOn);
             }
@@ -166,12 +166,12 @@ namespace CPS
             select(cbb_ChannelType, channel.Channeltype == 0 ? 0 : 1);
             select(cbb_PowerMode, channel.PowerMode);
             select(cbb_Txban, channel.Txban);
-            select(cbb_EscapeNet, channel.EscapeNet);
+            select(cbb_TalkAround, channel.TalkAround);
             select(cbb_Mixmode, channel.Mixmode);
             select(cbb_BandWide, channel.BandWide);
             select(cbb_Compandor, channel.Compandor);
             select(cbb_Scramble, channel.Scramble);
-            select(cbb_Cepstrum, channel.Cepstrum);
+            select(cbb_Reverse, channel.Reverse);
             select(cbb_PttID, channel.PttID);
             select(cbb_BusyLockana, channel.BusyLockana);
             select(cbb_BusyLockdig, channel.BusyLockdig);
@@ -196,7 +196,7 @@ namespace CPS
             bool digital = channelInforData.Channeltype != 0;
             foreach (Control c in new Control[] { cbb_BusyLockdig, cbb_TxLinker, cbb_CallGroup, cbb_Rxcolor, cbb_Txcolor, cbb_DigEncry })
                 c.Enabled = digital;
-            foreach (Control c in new Control[] { cbb_RxCtsDcs, cbb_TxCtsDcs, cbb_BandWide, cbb_Compandor, cbb_Scramble, cbb_Cepstrum, cbb_PttID, cbb_BusyLockana })
+            foreach (Control c in new Control[] { cbb_RxCtsDcs, cbb_TxCtsDcs, cbb_BandWide, cbb_Compandor, cbb_Scramble, cbb_Reverse, cbb_PttID, cbb_BusyLockana })
                 c.Enabled = !digital;
         }
 

@@ -22,11 +22,11 @@ namespace CPS
             this.cbb_mode = new System.Windows.Forms.ComboBox();
             this.cbb_JumpChannel = new System.Windows.Forms.ComboBox();
             this.cbb_Alert_times = new System.Windows.Forms.ComboBox();
-            this.cbb_Hot_wheat = new System.Windows.Forms.ComboBox();
+            this.cbb_Hot_mic = new System.Windows.Forms.ComboBox();
             this.cbb_Rx = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             System.Windows.Forms.ComboBox[] cbbs = { this.cbb_Alert_type, this.cbb_mode, this.cbb_JumpChannel,
-                this.cbb_Alert_times, this.cbb_Hot_wheat, this.cbb_Rx };
+                this.cbb_Alert_times, this.cbb_Hot_mic, this.cbb_Rx };
             this.labs = new System.Windows.Forms.Label[cbbs.Length];
             for (int i = 0; i < cbbs.Length; i++)
             {
@@ -57,7 +57,7 @@ namespace CPS
         private System.Windows.Forms.ComboBox cbb_mode;
         public System.Windows.Forms.ComboBox cbb_JumpChannel;
         private System.Windows.Forms.ComboBox cbb_Alert_times;
-        private System.Windows.Forms.ComboBox cbb_Hot_wheat;
+        private System.Windows.Forms.ComboBox cbb_Hot_mic;
         private System.Windows.Forms.ComboBox cbb_Rx;
     }
 }

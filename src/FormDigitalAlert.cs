@@ -28,7 +28,7 @@ namespace CPS
             cbb_mode.Items.AddRange(en ? new object[] { "Regular", "Silent", "Silent with Voice" } : new object[] { "普通", "静默", "静默带语音" });
             object[] numbers = Enumerable.Range(0, 256).Select(i => (object)i.ToString()).ToArray();
             cbb_Alert_times.Items.AddRange(numbers);
-            cbb_Hot_wheat.Items.AddRange(numbers);
+            cbb_Hot_mic.Items.AddRange(numbers);
             cbb_Rx.Items.AddRange(numbers);
             cbb_JumpChannel.Items.Add(en ? "Current channel" : "当前信道");
             for (int i = 0; i < appdata.listChannel.Count; i++)
@@ -58,8 +58,8 @@ namespace CPS
                 d.Jumpchannel = 0;
             if (d.Alert_times < 0 || d.Alert_times > 255)
                 d.Alert_times = 0;
-            if (d.Hot_wheat < 0 || d.Hot_wheat > 255)
-                d.Hot_wheat = 0;
+            if (d.Hot_mic < 0 || d.Hot_mic > 255)
+                d.Hot_mic = 0;
             if (d.Rx < 0 || d.Rx > 255)
                 d.Rx = 0;
         }
@@ -71,7 +71,7 @@ namespace CPS
             cbb_mode.SelectedIndex = d.Mode;
             cbb_JumpChannel.SelectedIndex = d.Jumpchannel;
             cbb_Alert_times.SelectedIndex = d.Alert_times;
-            cbb_Hot_wheat.SelectedIndex = d.Hot_wheat;
+            cbb_Hot_mic.SelectedIndex = d.Hot_mic;
             cbb_Rx.SelectedIndex = d.Rx;
             Initflg = false;
         }
@@ -88,7 +88,7 @@ namespace CPS
             else if (cbb == cbb_mode) d.Mode = cbb.SelectedIndex;
             else if (cbb == cbb_JumpChannel) d.Jumpchannel = cbb.SelectedIndex;
             else if (cbb == cbb_Alert_times) d.Alert_times = cbb.SelectedIndex;
-            else if (cbb == cbb_Hot_wheat) d.Hot_wheat = cbb.SelectedIndex;
+            else if (cbb == cbb_Hot_mic) d.Hot_mic = cbb.SelectedIndex;
             else if (cbb == cbb_Rx) d.Rx = cbb.SelectedIndex;
         }
     }

@@ -49,8 +49,8 @@ namespace CPS.Tests
                 Type(main, "tb_TxFreq", "441.0125");
                 Type(main, "cbb_RxCtsDcs", "88.5");
                 Type(main, "cbb_TxCtsDcs", "d023i");
-                string[] combos = { "cbb_PowerMode", "cbb_Txban", "cbb_EscapeNet", "cbb_Mixmode", "cbb_BandWide", "cbb_Compandor", "cbb_Scramble",
-                    "cbb_Cepstrum", "cbb_PttID", "cbb_BusyLockana", "cbb_BusyLockdig", "cbb_Rxcolor", "cbb_Txcolor", "cbb_TxLinker", "cbb_CallGroup",
+                string[] combos = { "cbb_PowerMode", "cbb_Txban", "cbb_TalkAround", "cbb_Mixmode", "cbb_BandWide", "cbb_Compandor", "cbb_Scramble",
+                    "cbb_Reverse", "cbb_PttID", "cbb_BusyLockana", "cbb_BusyLockdig", "cbb_Rxcolor", "cbb_Txcolor", "cbb_TxLinker", "cbb_CallGroup",
                     "cbb_Scanlist", "cbb_DigEncry", "cbb_ChannelType" };
                 foreach (string c in combos) Ctl<ComboBox>(main, c).SelectedIndex = 1;
                 Type(main, "tb_ChannelName", "Repeater");

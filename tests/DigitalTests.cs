@@ -62,14 +62,14 @@ namespace CPS.Tests
                 main.FormMain_Load(main, null);
                 OpenNode(main, "数字紧急报警");
                 Assert.Equal(new object[] { "当前信道", "D1" }, main.frmdigitalalert.cbb_JumpChannel.Items.Cast<object>());
-                foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel", "cbb_Alert_times", "cbb_Hot_wheat", "cbb_Rx" })
+                foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel", "cbb_Alert_times", "cbb_Hot_mic", "cbb_Rx" })
                     Ui.Field<ComboBox>(main.frmdigitalalert, c).SelectedIndex = 1;
                 OpenNode(main, "模拟紧急报警");
                 foreach (string c in new[] { "cbb_Alert_type", "cbb_mode", "cbb_JumpChannel" })
                     Ui.Field<ComboBox>(main.frmanaalert, c).SelectedIndex = 1;
                 SaveNewOpen(main);
                 DataDigitalAlert d = FormMain.dataApplication.dataDigitalalert;
-                Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { d.Alert_type, d.Mode, d.Jumpchannel, d.Alert_times, d.Hot_wheat, d.Rx });
+                Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { d.Alert_type, d.Mode, d.Jumpchannel, d.Alert_times, d.Hot_mic, d.Rx });
                 DatAnaAlert a = FormMain.dataApplication.dataAnalert;
                 Assert.Equal(new[] { 1, 1, 1 }, new[] { a.Alerttype, a.Jumpchannel, a.Alerthold });
                 Assert.Equal(1, main.frmdigitalalert.cbb_JumpChannel.SelectedIndex);

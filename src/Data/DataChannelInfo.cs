@@ -18,8 +18,8 @@ namespace CPS.Data
         private int powerMode = 0;
         private int compandor = 0;
         private int scramble = 0;
-        private int cepstrum = 0;
-        private int escapeNet = 0;
+        private int reverse = 0;
+        private int talkAround = 0;
         private int bandWide = 0;
         private int pttID = 0;
         private int busyLockana = 0;
@@ -79,11 +79,11 @@ namespace CPS.Data
         /// <summary>
         /// 倒频
         /// </summary>
-        public int Cepstrum { get { return cepstrum; } set { cepstrum = value; } }
+        public int Reverse { get { return reverse; } set { reverse = value; } }
         /// <summary>
         /// 脱网
         /// </summary>
-        public int EscapeNet { get { return escapeNet; } set { escapeNet = value; } }
+        public int TalkAround { get { return talkAround; } set { talkAround = value; } }
         /// <summary>
         /// 带宽
         /// </summary>

@@ -9,7 +9,7 @@ namespace CPS.Data
         private int mode = 0;
         private int jumpchannel = 0;
         private int alert_times = 0;
-        private int hot_wheat = 0;
+        private int hot_mic = 0;
         private int rx = 0;
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace CPS.Data
         /// <summary>
         /// 热麦持续时间
         /// </summary>
-        public int Hot_wheat { get { return hot_wheat; } set { hot_wheat = value; } }
+        public int Hot_mic { get { return hot_mic; } set { hot_mic = value; } }
         /// <summary>
         /// 接收持续时间
         /// </summary>

@@ -329,8 +329,8 @@ namespace CPS.Data
 				xWri.WriteAttributeString(nodeOfChannel[9], dat[i].PowerMode.ToString());
 				xWri.WriteAttributeString(nodeOfChannel[10], dat[i].Compandor.ToString());
 				xWri.WriteAttributeString(nodeOfChannel[11], dat[i].Scramble.ToString());
-				xWri.WriteAttributeString(nodeOfChannel[12], dat[i].Cepstrum.ToString());
-				xWri.WriteAttributeString(nodeOfChannel[13], dat[i].EscapeNet.ToString());
+				xWri.WriteAttributeString(nodeOfChannel[12], dat[i].Reverse.ToString());
+				xWri.WriteAttributeString(nodeOfChannel[13], dat[i].TalkAround.ToString());
 				xWri.WriteAttributeString(nodeOfChannel[14], dat[i].BandWide.ToString());
 				xWri.WriteAttributeString(nodeOfChannel[15], dat[i].PttID.ToString());
 				xWri.WriteAttributeString(nodeOfChannel[16], dat[i].BusyLockana.ToString());
@@ -391,7 +391,7 @@ namespace CPS.Data
 				xWri.WriteAttributeString(nodeOfAlert[0][2], dat.dataDigitalalert.Mode.ToString());
 				xWri.WriteAttributeString(nodeOfAlert[0][3], dat.dataDigitalalert.Jumpchannel.ToString());
 				xWri.WriteAttributeString(nodeOfAlert[0][4], dat.dataDigitalalert.Alert_times.ToString());
-				xWri.WriteAttributeString(nodeOfAlert[0][5], dat.dataDigitalalert.Hot_wheat.ToString());
+				xWri.WriteAttributeString(nodeOfAlert[0][5], dat.dataDigitalalert.Hot_mic.ToString());
 				xWri.WriteAttributeString(nodeOfAlert[0][6], dat.dataDigitalalert.Rx.ToString());
 				xWri.WriteEndElement();//结束数字报警系统
 				//模拟报警
@@ -704,8 +704,8 @@ namespace CPS.Data
 							xmlData.listChannel[nowChannel].PowerMode= int.Parse(xRead.GetAttribute(9));
 							xmlData.listChannel[nowChannel].Compandor= int.Parse(xRead.GetAttribute(10));
 							xmlData.listChannel[nowChannel].Scramble= int.Parse(xRead.GetAttribute(11));
-							xmlData.listChannel[nowChannel].Cepstrum= int.Parse(xRead.GetAttribute(12));
-							xmlData.listChannel[nowChannel].EscapeNet= int.Parse(xRead.GetAttribute(13));
+							xmlData.listChannel[nowChannel].Reverse= int.Parse(xRead.GetAttribute(12));
+							xmlData.listChannel[nowChannel].TalkAround= int.Parse(xRead.GetAttribute(13));
 							xmlData.listChannel[nowChannel].BandWide = int.Parse(xRead.GetAttribute(14));
 							xmlData.listChannel[nowChannel].PttID  = int.Parse(xRead.GetAttribute(15));
 							xmlData.listChannel[nowChannel].BusyLockana = int.Parse(xRead.GetAttribute(16));
@@ -777,7 +777,7 @@ namespace CPS.Data
 							xmlData.dataDigitalalert.Mode = int.Parse(xRead.GetAttribute(1));
 							xmlData.dataDigitalalert.Jumpchannel = int.Parse(xRead.GetAttribute(2));
 							xmlData.dataDigitalalert.Alert_times = int.Parse(xRead.GetAttribute(3));
-							xmlData.dataDigitalalert.Hot_wheat = int.Parse(xRead.GetAttribute(4));
+							xmlData.dataDigitalalert.Hot_mic = int.Parse(xRead.GetAttribute(4));
 							xmlData.dataDigitalalert.Rx = int.Parse(xRead.GetAttribute(5));
 							break;
 						case "模拟报警系统":
