@@ -1353,7 +1353,7 @@ namespace CPS
             {
                 if(item.GetType().ToString()=="System.Windows.Forms.ToolStripButton")
                 {
-                    resources.ApplyResources((ToolStripButton)item, ((ToolStripButton)item).Name);
+                    resources.ApplyResources(item, ((ToolStripButton)item).Name);
                 }
             }           
 
