@@ -149,8 +149,7 @@ namespace CPS
             InitializeComponent();
             changeFormLanguage(language);
             formload();
-            Size bs = new System.Drawing.Size(32, 32);
-            toolStrip.ImageScalingSize = bs;
+            toolStrip.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.WindowState = FormWindowState.Maximized;
             InstallCultureInfo = CultureInfo.InstalledUICulture;
         }
@@ -450,8 +449,7 @@ namespace CPS
                 mS_File.Enabled = true;
                 return;
             }
-            DialogResult dr = suggestionForClearData();
-            if (dr == DialogResult.Yes)
+            if (suggestionForClearData() == DialogResult.Yes)
             {
                 first = true;
                 treenode_index = 0;
@@ -2004,8 +2002,7 @@ namespace CPS
 
         private void tabControl1_DoubleClick(object sender, EventArgs e)
         {
-            int i = tabControl1.SelectedIndex;
-            tabControl1.TabPages.RemoveAt(i);
+            tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
         }
 
         private void splitContainer1_Panel2_Paint(object sender, PaintEventArgs e)
