@@ -3025,17 +3025,17 @@ namespace CPS
         private void btn_next_Click(object sender, EventArgs e)
         {
             int i;
-            int length = 0;
+            int current = 0;
             if (tabControl1.SelectedTab.Name.Contains("信道"))
             {
                 for (i = 0; i < treeView1.Nodes[0].Nodes[1].Nodes.Count; i++)
                 {
                     if (treeView1.Nodes[0].Nodes[1].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listChannel.Count - 1))
+                if (!(current < dataApplication.listChannel.Count - 1))
                 {
                     if (language=="English")
                     {
@@ -3047,10 +3047,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmchannel.load_Form(dataApplication.listChannel[length + 1], dataApplication.listContacter);
-                frmchannel.Name = "信道" + (length + 2);
+                frmchannel.load_Form(dataApplication.listChannel[current + 1], dataApplication.listContacter);
+                frmchannel.Name = "信道" + (current + 2);
                 tabControl1.SelectedTab.Name = frmchannel.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listChannel[length + 1].ChannelID;
+                tabControl1.SelectedTab.Text = dataApplication.listChannel[current + 1].ChannelID;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("组呼列表"))
@@ -3059,10 +3059,10 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[4].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listCallGroup.Count - 1))
+                if (!(current < dataApplication.listCallGroup.Count - 1))
                 {
                     if (language == "English")
                     {
@@ -3074,10 +3074,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmcallgroup.loadForm(dataApplication.listCallGroup[length + 1], dataApplication.listContacter);
-                frmcallgroup.Name = "组呼列表" + (length + 2);
+                frmcallgroup.loadForm(dataApplication.listCallGroup[current + 1], dataApplication.listContacter);
+                frmcallgroup.Name = "组呼列表" + (current + 2);
                 tabControl1.SelectedTab.Name = frmcallgroup.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[length + 1].CallGroupName;
+                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[current + 1].CallGroupName;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("区域"))
@@ -3086,10 +3086,10 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listZone.Count - 1))
+                if (!(current < dataApplication.listZone.Count - 1))
                 {
                     if (language == "English")
                     {
@@ -3101,10 +3101,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmzone.loadForm(dataApplication.listZone[length + 1], dataApplication.listChannel);
-                frmzone.Name = "区域" + (length + 2);
+                frmzone.loadForm(dataApplication.listZone[current + 1], dataApplication.listChannel);
+                frmzone.Name = "区域" + (current + 2);
                 tabControl1.SelectedTab.Name = frmzone.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listZone[length + 1].Zone_name;
+                tabControl1.SelectedTab.Text = dataApplication.listZone[current + 1].Zone_name;
                 btn_back.Enabled = true;
             }
             else if (tabControl1.SelectedTab.Name.Contains("扫描列表"))
@@ -3113,10 +3113,10 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[5].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listScan.Count - 1))
+                if (!(current < dataApplication.listScan.Count - 1))
                 {
                     if (language == "English")
                     {
@@ -3128,10 +3128,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmscanlist.loadForm(dataApplication.listScan[length + 1], dataApplication.listChannel);
-                frmscanlist.Name = "扫描列表" + (length + 2);
+                frmscanlist.loadForm(dataApplication.listScan[current + 1], dataApplication.listChannel);
+                frmscanlist.Name = "扫描列表" + (current + 2);
                 tabControl1.SelectedTab.Name = frmscanlist.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listScan[length + 1].ScanlistName;
+                tabControl1.SelectedTab.Text = dataApplication.listScan[current + 1].ScanlistName;
 
             }
         }
@@ -3139,19 +3139,19 @@ namespace CPS
         private void btn_back_Click(object sender, EventArgs e)
         {
             int i;
-            int length = 0;
+            int current = 0;
             if (tabControl1.SelectedTab.Name.Contains("信道"))
             {
                 for (i = 0; i < treeView1.Nodes[0].Nodes[1].Nodes.Count; i++)
                 {
                     if (treeView1.Nodes[0].Nodes[1].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3162,10 +3162,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmchannel.load_Form(dataApplication.listChannel[length - 1], dataApplication.listContacter);
-                frmchannel.Name = "信道" + (length);
+                frmchannel.load_Form(dataApplication.listChannel[current - 1], dataApplication.listContacter);
+                frmchannel.Name = "信道" + (current);
                 tabControl1.SelectedTab.Name = frmchannel.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listChannel[length - 1].ChannelID;
+                tabControl1.SelectedTab.Text = dataApplication.listChannel[current - 1].ChannelID;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("组呼列表"))
@@ -3174,12 +3174,12 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[4].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3190,10 +3190,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmcallgroup.loadForm(dataApplication.listCallGroup[length - 1], dataApplication.listContacter);
-                frmcallgroup.Name = "组呼列表" + (length);
+                frmcallgroup.loadForm(dataApplication.listCallGroup[current - 1], dataApplication.listContacter);
+                frmcallgroup.Name = "组呼列表" + (current);
                 tabControl1.SelectedTab.Name = frmcallgroup.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[length - 1].CallGroupName;
+                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[current - 1].CallGroupName;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("区域"))
@@ -3202,12 +3202,12 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3218,10 +3218,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmzone.loadForm(dataApplication.listZone[length - 1], dataApplication.listChannel);
-                frmzone.Name = "区域" + (length);
+                frmzone.loadForm(dataApplication.listZone[current - 1], dataApplication.listChannel);
+                frmzone.Name = "区域" + (current);
                 tabControl1.SelectedTab.Name = frmzone.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listZone[length - 1].Zone_name;
+                tabControl1.SelectedTab.Text = dataApplication.listZone[current - 1].Zone_name;
             }
             else if (tabControl1.SelectedTab.Name.Contains("扫描列表"))
             {
@@ -3229,12 +3229,12 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[5].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3245,10 +3245,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmscanlist.loadForm(dataApplication.listScan[length - 1], dataApplication.listChannel);
-                frmscanlist.Name = "扫描列表" + (length);
+                frmscanlist.loadForm(dataApplication.listScan[current - 1], dataApplication.listChannel);
+                frmscanlist.Name = "扫描列表" + (current);
                 tabControl1.SelectedTab.Name = frmscanlist.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listScan[length - 1].ScanlistName;
+                tabControl1.SelectedTab.Text = dataApplication.listScan[current - 1].ScanlistName;
             }
 
             btn_next.Enabled = true;
