@@ -463,7 +463,7 @@ namespace CPS
             }
         }
         /// <summary>
-        /// Clear all data when executing the FormMain_load method
+        /// Clear all data when executing the FormMain_Load method
         /// </summary>
         /// <returns></returns>
         private DialogResult suggestionForClearData()
