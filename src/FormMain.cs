@@ -149,8 +149,7 @@ namespace CPS
             InitializeComponent();
             changeFormLanguage(language);
             formload();
-            Size bs = new System.Drawing.Size(32, 32);
-            toolStrip.ImageScalingSize = bs;
+            toolStrip.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.WindowState = FormWindowState.Maximized;
             InstallCultureInfo = CultureInfo.InstalledUICulture;
         }
@@ -450,8 +449,7 @@ namespace CPS
                 mS_File.Enabled = true;
                 return;
             }
-            DialogResult dr = suggestionForClearData();
-            if (dr == DialogResult.Yes)
+            if (suggestionForClearData() == DialogResult.Yes)
             {
                 first = true;
                 treenode_index = 0;
@@ -465,7 +463,7 @@ namespace CPS
             }
         }
         /// <summary>
-        /// Clear all data when executing the FormMain_load method
+        /// Clear all data when executing the FormMain_Load method
         /// </summary>
         /// <returns></returns>
         private DialogResult suggestionForClearData()
@@ -1353,7 +1351,7 @@ namespace CPS
             {
                 if(item.GetType().ToString()=="System.Windows.Forms.ToolStripButton")
                 {
-                    resources.ApplyResources((ToolStripButton)item, ((ToolStripButton)item).Name);
+                    resources.ApplyResources(item, ((ToolStripButton)item).Name);
                 }
             }           
 
@@ -2004,8 +2002,7 @@ namespace CPS
 
         private void tabControl1_DoubleClick(object sender, EventArgs e)
         {
-            int i = tabControl1.SelectedIndex;
-            tabControl1.TabPages.RemoveAt(i);
+            tabControl1.TabPages.RemoveAt(tabControl1.SelectedIndex);
         }
 
         private void splitContainer1_Panel2_Paint(object sender, PaintEventArgs e)
@@ -3028,17 +3025,17 @@ namespace CPS
         private void btn_next_Click(object sender, EventArgs e)
         {
             int i;
-            int length = 0;
+            int current = 0;
             if (tabControl1.SelectedTab.Name.Contains("信道"))
             {
                 for (i = 0; i < treeView1.Nodes[0].Nodes[1].Nodes.Count; i++)
                 {
                     if (treeView1.Nodes[0].Nodes[1].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listChannel.Count - 1))
+                if (!(current < dataApplication.listChannel.Count - 1))
                 {
                     if (language=="English")
                     {
@@ -3050,10 +3047,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmchannel.load_Form(dataApplication.listChannel[length + 1], dataApplication.listContacter);
-                frmchannel.Name = "信道" + (length + 2);
+                frmchannel.load_Form(dataApplication.listChannel[current + 1], dataApplication.listContacter);
+                frmchannel.Name = "信道" + (current + 2);
                 tabControl1.SelectedTab.Name = frmchannel.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listChannel[length + 1].ChannelID;
+                tabControl1.SelectedTab.Text = dataApplication.listChannel[current + 1].ChannelID;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("组呼列表"))
@@ -3062,10 +3059,10 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[4].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listCallGroup.Count - 1))
+                if (!(current < dataApplication.listCallGroup.Count - 1))
                 {
                     if (language == "English")
                     {
@@ -3077,10 +3074,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmcallgroup.loadForm(dataApplication.listCallGroup[length + 1], dataApplication.listContacter);
-                frmcallgroup.Name = "组呼列表" + (length + 2);
+                frmcallgroup.loadForm(dataApplication.listCallGroup[current + 1], dataApplication.listContacter);
+                frmcallgroup.Name = "组呼列表" + (current + 2);
                 tabControl1.SelectedTab.Name = frmcallgroup.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[length + 1].CallGroupName;
+                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[current + 1].CallGroupName;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("区域"))
@@ -3089,10 +3086,10 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listZone.Count - 1))
+                if (!(current < dataApplication.listZone.Count - 1))
                 {
                     if (language == "English")
                     {
@@ -3104,10 +3101,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmzone.loadForm(dataApplication.listZone[length + 1], dataApplication.listChannel);
-                frmzone.Name = "区域" + (length + 2);
+                frmzone.loadForm(dataApplication.listZone[current + 1], dataApplication.listChannel);
+                frmzone.Name = "区域" + (current + 2);
                 tabControl1.SelectedTab.Name = frmzone.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listZone[length + 1].Zone_name;
+                tabControl1.SelectedTab.Text = dataApplication.listZone[current + 1].Zone_name;
                 btn_back.Enabled = true;
             }
             else if (tabControl1.SelectedTab.Name.Contains("扫描列表"))
@@ -3116,10 +3113,10 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[5].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (!(length < dataApplication.listScan.Count - 1))
+                if (!(current < dataApplication.listScan.Count - 1))
                 {
                     if (language == "English")
                     {
@@ -3131,10 +3128,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmscanlist.loadForm(dataApplication.listScan[length + 1], dataApplication.listChannel);
-                frmscanlist.Name = "扫描列表" + (length + 2);
+                frmscanlist.loadForm(dataApplication.listScan[current + 1], dataApplication.listChannel);
+                frmscanlist.Name = "扫描列表" + (current + 2);
                 tabControl1.SelectedTab.Name = frmscanlist.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listScan[length + 1].ScanlistName;
+                tabControl1.SelectedTab.Text = dataApplication.listScan[current + 1].ScanlistName;
 
             }
         }
@@ -3142,19 +3139,19 @@ namespace CPS
         private void btn_back_Click(object sender, EventArgs e)
         {
             int i;
-            int length = 0;
+            int current = 0;
             if (tabControl1.SelectedTab.Name.Contains("信道"))
             {
                 for (i = 0; i < treeView1.Nodes[0].Nodes[1].Nodes.Count; i++)
                 {
                     if (treeView1.Nodes[0].Nodes[1].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3165,10 +3162,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmchannel.load_Form(dataApplication.listChannel[length - 1], dataApplication.listContacter);
-                frmchannel.Name = "信道" + (length);
+                frmchannel.load_Form(dataApplication.listChannel[current - 1], dataApplication.listContacter);
+                frmchannel.Name = "信道" + (current);
                 tabControl1.SelectedTab.Name = frmchannel.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listChannel[length - 1].ChannelID;
+                tabControl1.SelectedTab.Text = dataApplication.listChannel[current - 1].ChannelID;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("组呼列表"))
@@ -3177,12 +3174,12 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[4].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3193,10 +3190,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmcallgroup.loadForm(dataApplication.listCallGroup[length - 1], dataApplication.listContacter);
-                frmcallgroup.Name = "组呼列表" + (length);
+                frmcallgroup.loadForm(dataApplication.listCallGroup[current - 1], dataApplication.listContacter);
+                frmcallgroup.Name = "组呼列表" + (current);
                 tabControl1.SelectedTab.Name = frmcallgroup.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[length - 1].CallGroupName;
+                tabControl1.SelectedTab.Text = dataApplication.listCallGroup[current - 1].CallGroupName;
 
             }
             else if (tabControl1.SelectedTab.Name.Contains("区域"))
@@ -3205,12 +3202,12 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[2].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3221,10 +3218,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmzone.loadForm(dataApplication.listZone[length - 1], dataApplication.listChannel);
-                frmzone.Name = "区域" + (length);
+                frmzone.loadForm(dataApplication.listZone[current - 1], dataApplication.listChannel);
+                frmzone.Name = "区域" + (current);
                 tabControl1.SelectedTab.Name = frmzone.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listZone[length - 1].Zone_name;
+                tabControl1.SelectedTab.Text = dataApplication.listZone[current - 1].Zone_name;
             }
             else if (tabControl1.SelectedTab.Name.Contains("扫描列表"))
             {
@@ -3232,12 +3229,12 @@ namespace CPS
                 {
                     if (treeView1.Nodes[0].Nodes[5].Nodes[i].Name == tabControl1.SelectedTab.Name)
                     {
-                        length = i;
+                        current = i;
                     }
                 }
-                if (length < 1)
+                if (current < 1)
                 {
-                    length = 1;
+                    current = 1;
                     if (language == "English")
                     {
                         MessageBox.Show("Is already the first");
@@ -3248,10 +3245,10 @@ namespace CPS
                     }
                     return;
                 }
-                frmscanlist.loadForm(dataApplication.listScan[length - 1], dataApplication.listChannel);
-                frmscanlist.Name = "扫描列表" + (length);
+                frmscanlist.loadForm(dataApplication.listScan[current - 1], dataApplication.listChannel);
+                frmscanlist.Name = "扫描列表" + (current);
                 tabControl1.SelectedTab.Name = frmscanlist.Name;
-                tabControl1.SelectedTab.Text = dataApplication.listScan[length - 1].ScanlistName;
+                tabControl1.SelectedTab.Text = dataApplication.listScan[current - 1].ScanlistName;
             }
 
             btn_next.Enabled = true;
