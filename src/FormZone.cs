@@ -551,11 +551,11 @@ namespace CPS
             }
         }
 
-        public static List<DataChannelInfo> RemoveAllDataCh(List<DataChannelInfo> source, List<DataChannelInfo> remove)
+        public static List<DataChannelInfo> RemoveAllDataCh(List<DataChannelInfo> source, List<DataChannelInfo> destination)
         {
             List<DataChannelInfo>           result = new List<DataChannelInfo>();
 
-            HashSet<DataChannelInfo>        set = new HashSet<DataChannelInfo>(remove);
+            HashSet<DataChannelInfo>        set = new HashSet<DataChannelInfo>(destination);
 
             for(int i=0;i<source.Count;i++)
             {
